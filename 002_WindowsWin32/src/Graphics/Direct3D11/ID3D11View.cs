@@ -1,0 +1,33 @@
+using System.CodeDom.Compiler;
+using System.Runtime.InteropServices;
+using System.Runtime.Versioning;
+
+namespace Windows.Win32.Graphics.Direct3D11;
+
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.275+02bc0c298e.RR")]
+[global::System.Runtime.InteropServices.ComImport()]
+[global::System.Runtime.InteropServices.Guid("839D1216-BB2E-412B-B7F4-A9DBEBE08ED1")]
+[global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+[SupportedOSPlatform("windows6.1")]
+public interface ID3D11View : ID3D11DeviceChild
+{
+    [PreserveSig]
+    void GetDevice(out ID3D11Device ppDevice);
+
+    unsafe void GetPrivateData(
+        global::System.Guid* guid,
+        ref uint pDataSize,
+        [global::System.Runtime.InteropServices.Optional] void* pData);
+
+    unsafe void SetPrivateData(
+        global::System.Guid* guid,
+        uint DataSize,
+        [global::System.Runtime.InteropServices.Optional] void* pData);
+
+    unsafe void SetPrivateDataInterface(
+        global::System.Guid* guid,
+        [global::System.Runtime.InteropServices.Optional, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)] global::System.Object? pData);
+
+    [PreserveSig]
+    void GetResource(out ID3D11Resource ppResource);
+}

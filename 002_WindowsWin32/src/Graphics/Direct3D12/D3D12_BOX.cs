@@ -1,0 +1,14 @@
+using System.CodeDom.Compiler;
+
+namespace Windows.Win32.Graphics.Direct3D12;
+
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.275+02bc0c298e.RR")]
+public struct D3D12_BOX
+{
+    public uint left;
+    public uint top;
+    public uint front;
+    public uint right;
+    public uint bottom;
+    public uint back;
+}

@@ -1,0 +1,16 @@
+global using Windows.Win32;
+global using Windows.Win32.Foundation;
+global using Windows.Win32.Media.Audio;
+global using Windows.Win32.Media.DxMediaObjects;
+global using Windows.Win32.Graphics.Direct3D;
+global using Windows.Win32.System.Com;
+global using Windows.Win32.UI.HiDpi;
+global using Windows.Win32.Media.MediaFoundation;
+global using WAVEFORMATEX = Windows.Win32.Media.Audio.WAVEFORMATEX;
+global using VIDEOINFOHEADER = Windows.Win32.Media.MediaFoundation.VIDEOINFOHEADER;
+global using VIDEOINFOHEADER2 = Windows.Win32.Media.MediaFoundation.VIDEOINFOHEADER2;
+global using MPEG1VIDEOINFO = Windows.Win32.Media.MediaFoundation.MPEG1VIDEOINFO;
+global using MPEG2VIDEOINFO = Windows.Win32.Media.MediaFoundation.MPEG2VIDEOINFO;
+global using BITMAPINFOHEADER = Windows.Win32.Graphics.Gdi.BITMAPINFOHEADER;
+global using Windows.Win32.System.Com.StructuredStorage;
+global using Windows.Win32.UI.Shell.PropertiesSystem;

@@ -1,0 +1,480 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Threading;
+using IXVEZA.Networking;
+using IXVEZA.Remote;
+using IXVEZA.Services;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Interop;
+using System.Windows.Media;
+using System.Windows.Shapes;
+using ListViewItem = System.Windows.Controls.ListViewItem;
+using WindowState = System.Windows.WindowState;
+using NotifyIcon = System.Windows.Forms.NotifyIcon;
+using Icon = System.Drawing.Icon;
+using ToolStripMenuItem = System.Windows.Forms.ToolStripMenuItem;
+
+namespace IXVEZA;
+
+public partial class MainWindow : Window
+{
+    private const int TcpPort = 50551;
+
+    /// <summary>
+    /// The compact window keeps the same aspect ratio as the compact shell: 1180 / 1624 ≈ 0.7266,
+    /// and 596 × 0.7266 ≈ 433.05. Changing one of these four sizes alone changes that ratio, so
+    /// change them together.
+    /// </summary>
+    private const double CompactWindowWidth = 1180;
+    private const double CompactWindowHeight = 433.05;
+    private const double CompactShellWidth = 1624;
+    private const double CompactShellHeight = 596;
+    private const double WorkspaceShellWidth = 1648;
+    private const double WorkspaceShellHeight = 820;
+    /// <summary>
+    /// This is a radius. CreateRoundRectRgn takes diameters, so it must be doubled before that
+    /// call.
+    /// </summary>
+    private const double CompactOuterCornerRadius = 18;
+    private string _deviceId;
+    private readonly string _deviceName;
+    private string _temporaryPassword;
+    /// <summary>
+    /// The local and remote formats have distinct names, so a drop target can tell which list a
+    /// drag started in.
+    /// </summary>
+    private const string LocalFileDragFormat = "IXVEZA.LocalFileEntries";
+    private const string RemoteFileDragFormat = "IXVEZA.RemoteFileEntries";
+    private System.Windows.Point _localDragStart;
+    private System.Windows.Point _remoteDragStart;
+    private ListViewItem? _dropHighlightItem;
+
+    private readonly AppSettings _settings;
+    private PasswordCredential _temporaryCredential;
+
+    private LanDiscoveryService _discovery;
+    private ConnectionHost _host;
+    private SignalingClient? _signaling;
+    private bool _initialSignalingCheckCompleted;
+    private int _identityInfrastructureRebindBusy;
+    private bool _identityInfrastructureRebindPending;
+    private int _relayInboundBusy;
+    private RemoteSession? _session;
+    private DirectTelemetryRecorder? _directTelemetryRecorder;
+    private RemoteSessionWindow? _remoteSessionWindow;
+    private bool _filesOpenedFromActiveConnection;
+    /// <summary>
+    /// CancellationTokenSource is IDisposable. Replacing one of these fields without cancelling and
+    /// disposing the old one leaves its registrations and timers alive.
+    /// </summary>
+    private CancellationTokenSource? _controllerRecoveryCts;
+    private CancellationTokenSource? _controllerRecoveryAttemptCts;
+    private CancellationTokenSource? _controlledRecoveryCts;
+    private int _controllerRecoveryBusy;
+    private bool _suppressAutomaticRecovery;
+    private string? _recoveryPassword;
+    private int _recoveryDirectPort;
+    private bool _recoveryExplicitIp;
+    private bool _controllerRecoveryAttemptIsDirect;
+    private const int SessionRecoveryWindowSeconds = 45;
+    private const int SessionRecoveryRetrySeconds = 2;
+    private CancellationTokenSource? _networkPathChangeCts;
+    private const int NetworkPathDebounceMilliseconds = 500;
+    private const int NetworkPathRecoveryCooldownSeconds = 3;
+    private SessionChatWindow? _sessionChatWindow;
+    private ActiveSessionIndicatorWindow? _activeSessionIndicatorWindow;
+    private int _activeRelayPort;
+    private int _selectedRelayPort;
+    private CancellationTokenSource? _selectedRelayRefreshCts;
+    private bool _isController;
+    private bool _minimizedForControlledSession;
+    private bool _formattingRemoteId;
+    private bool _useDirectIpConnection;
+    private bool _useIpv6DirectAddress;
+    private DirectIpEditorMode _directIpEditorMode = DirectIpEditorMode.Ipv4;
+    private const string SupportPaymentUrlTemplate = "";
+    private bool _supportCustomAmountSelected;
+    private bool? _supportCurrencyUsesTry;
+    private bool _remotePasswordVisible;
+    private bool _syncingRemotePassword;
+    private bool _permanentPasswordVisible;
+    private bool _permanentPasswordConfirmVisible;
+    private bool _syncingPermanentPassword;
+    private bool _editingPermanentPassword;
+    private string? _remoteParentPath;
+
+    private HwndSource? _clipboardHwndSource;
+    private int _clipboardSyncBusy;
+
+    /// <summary>
+    /// WM_CLIPBOARDUPDATE arrives only at a window registered with AddClipboardFormatListener. It
+    /// reports that the clipboard changed, not what changed.
+    /// </summary>
+    private const int WmClipboardUpdate = 0x031d;
+    /// <summary>
+    /// WM_NCHITTEST replies use the fixed Win32 hit-test codes below. Answering HtCaption lets the
+    /// system drag the window, and the edge and corner codes let it resize. The numbers are defined
+    /// by Windows and must not be changed.
+    /// </summary>
+    private const int WmNcHitTest = 0x0084;
+    private const int HtClient = 1;
+    private const int HtCaption = 2;
+    private const int HtLeft = 10;
+    private const int HtRight = 11;
+    private const int HtTop = 12;
+    private const int HtTopLeft = 13;
+    private const int HtTopRight = 14;
+    private const int HtBottom = 15;
+    private const int HtBottomLeft = 16;
+    private const int HtBottomRight = 17;
+    /// <summary>
+    /// GetDpiForWindow reports 96 at 100% scaling. Sizes in 96-DPI units grow with the DPI: at 144
+    /// DPI the 54 caption spans 81 pixels and the 7 border spans 10.5.
+    /// </summary>
+    private const double NativeCaptionHeight = 54;
+    private const double NativeResizeBorder = 7;
+    private bool _customWorkspaceResizeEnabled;
+    private bool _workspaceWorkAreaMaximized;
+    /// <summary>
+    /// default(Rect) is a zero-size rectangle at the origin, not Rect.Empty. The flag on the next
+    /// line, not the value itself, shows whether bounds were saved.
+    /// </summary>
+    private Rect _workspaceRestoreBounds;
+    private bool _workspaceRestoreBoundsValid;
+
+    /// <summary>
+    /// Every successful AddClipboardFormatListener needs a matching RemoveClipboardFormatListener
+    /// on the same handle. SetLastError lets Marshal.GetLastWin32Error give the cause when either
+    /// call returns false.
+    /// </summary>
+    [DllImport("user32.dll", SetLastError = true)]
+    private static extern bool AddClipboardFormatListener(IntPtr hwnd);
+
+    [DllImport("user32.dll", SetLastError = true)]
+    private static extern bool RemoveClipboardFormatListener(IntPtr hwnd);
+
+    /// <summary>
+    /// widthEllipse and heightEllipse are diameters of the corner ellipse, not radii. A corner
+    /// radius of 18 therefore needs 36 here.
+    /// </summary>
+    [DllImport("gdi32.dll", SetLastError = true)]
+    private static extern IntPtr CreateRoundRectRgn(
+        int left,
+        int top,
+        int right,
+        int bottom,
+        int widthEllipse,
+        int heightEllipse);
+
+    /// <summary>
+    /// Once SetWindowRgn succeeds, the system owns the region handle and it must not be deleted
+    /// afterwards. If the call returns 0, the region still belongs to the caller. Region
+    /// coordinates are relative to the window's upper-left corner, not the client area.
+    /// </summary>
+    [DllImport("user32.dll", SetLastError = true)]
+    private static extern int SetWindowRgn(
+        IntPtr hWnd,
+        IntPtr hRgn,
+        bool redraw);
+
+    /// <summary>
+    /// GetWindowRect gives the whole window, including the non-client area, in screen coordinates.
+    /// </summary>
+    [DllImport("user32.dll", SetLastError = true)]
+    private static extern bool GetWindowRect(IntPtr hWnd, out NativeRect lpRect);
+
+    /// <summary>
+    /// Returns 0 for an invalid window handle. It does not set a last error, so there is no
+    /// SetLastError here.
+    /// </summary>
+    [DllImport("user32.dll")]
+    private static extern uint GetDpiForWindow(IntPtr hWnd);
+
+    private NotifyIcon? _trayIcon;
+    /// <summary>
+    /// Icon holds a GDI handle and is IDisposable. This field keeps the instance whose disposal
+    /// belongs to this window.
+    /// </summary>
+    private Icon? _ownedTrayIcon;
+    private ToolStripMenuItem? _trayOpenMenuItem;
+    private ToolStripMenuItem? _traySettingsMenuItem;
+    private ToolStripMenuItem? _trayExitMenuItem;
+    private bool _exitRequested;
+    private bool _shutdownCleanupStarted;
+    private WindowState _windowStateBeforeTray = WindowState.Normal;
+
+    private bool _localApprovalPending;
+
+    internal Grid BackgroundImage;
+    internal Border WorkspaceSidebarBackdrop;
+    internal Border MainShellBorder;
+    internal Viewbox ShellViewbox;
+    internal Canvas ShellCanvas;
+    internal Border SidebarSurface;
+    internal Canvas SidebarContentCanvas;
+    internal Image SidebarLogoImage;
+    internal Button SessionNavButton;
+    internal TextBlock SessionNavText;
+    internal Button FilesNavButton;
+    internal TextBlock FilesNavText;
+    internal Button QuickHelpNavButton;
+    internal TextBlock QuickHelpNavText;
+    internal Button SettingsNavButton;
+    internal TextBlock SettingsNavText;
+    internal Button SupportNavButton;
+    internal TextBlock SupportNavText;
+    internal Button HelpNavButton;
+    internal TextBlock HelpNavText;
+    internal Canvas ConnectPage;
+    internal TextBlock HeroTitleText;
+    internal TextBlock HeroSubtitleText;
+    internal TextBlock MyDeviceIdText;
+    internal TextBlock MyDeviceNameText;
+    internal TextBlock ConnectFlowText;
+    internal TextBox RemoteIdTextBox;
+    internal TextBlock CenterBrandTaglineText;
+    internal Canvas QuantumLinkCore;
+    internal RotateTransform QuantumDiamond;
+    internal RotateTransform QuantumRingA;
+    internal RotateTransform QuantumRingB;
+    internal RotateTransform QuantumSweep;
+    internal RotateTransform SatelliteOrbit1;
+    internal RotateTransform SatelliteOrbit2;
+    internal RotateTransform SatelliteOrbit3;
+    internal TranslateTransform QTopPacketMove;
+    internal TranslateTransform QLeftPacketMove;
+    internal TranslateTransform QRightPacketMove;
+    internal TranslateTransform QBottomPacketMove;
+    internal ScaleTransform QuantumCoreScale;
+    internal Ellipse QuantumCoreGlow;
+    internal TranslateTransform QTopFloat;
+    internal TranslateTransform QLeftFloat;
+    internal TranslateTransform QRightFloat;
+    internal TranslateTransform QBottomFloat;
+    internal Border ConnectionPresenceBadge;
+    internal TranslateTransform QuantumStatusShimmer;
+    internal Ellipse ConnectionPresenceDot;
+    internal TextBlock ConnectionPresenceText;
+    internal Canvas IdentityPanelGroup;
+    internal Border IdentityCard;
+    internal Grid IdentityCardContent;
+    internal TextBlock ThisComputerTitleText;
+    internal TextBlock ThisComputerSubtitleText;
+    internal TextBlock MyIdLabelText;
+    internal TextBlock DeviceIdPart1Text;
+    internal TextBlock DeviceIdPart2Text;
+    internal TextBlock DeviceIdPart3Text;
+    internal TextBlock TemporaryPasswordLabelText;
+    internal TextBlock TemporaryPasswordText;
+    internal Border BasicActiveSessionBar;
+    internal TextBlock BasicActiveSessionDeviceText;
+    internal TextBlock BasicActiveSessionOpenText;
+    internal TextBlock BasicActiveSessionEndText;
+    internal Border RemoteConnectCard;
+    internal Grid RemoteConnectCardContent;
+    internal TextBlock RemoteConnectTitleText;
+    internal TextBlock RemoteConnectSubtitleText;
+    internal TextBlock RemoteIdLabelText;
+    internal Button ConnectionModeIdButton;
+    internal TextBlock ConnectionModeIdText;
+    internal Button ConnectionModeIp4Button;
+    internal Button ConnectionModeIp6Button;
+    internal Canvas RemoteIdEntryPanel;
+    internal TextBox RemoteIdPart1;
+    internal TextBox RemoteIdPart2;
+    internal TextBox RemoteIdPart3;
+    internal Grid RemoteIpEntryPanel;
+    internal TextBlock RemoteIpAddressLabelText;
+    internal Button DirectIpPortButton;
+    internal Grid RemoteIpv4AddressPanel;
+    internal TextBox RemoteIpv4Part1;
+    internal TextBox RemoteIpv4Part2;
+    internal TextBox RemoteIpv4Part3;
+    internal TextBox RemoteIpv4Part4;
+    internal TextBox RemoteIpv6AddressTextBox;
+    internal Grid RemoteIpPortEntryPanel;
+    internal TextBox RemoteIpPortTextBox;
+    internal PasswordBox RemotePasswordBox;
+    internal TextBox RemotePasswordRevealTextBox;
+    internal TextBlock RemotePasswordPlaceholder;
+    internal Button RemotePasswordEyeButton;
+    internal TextBlock RemotePasswordEyeGlyph;
+    internal TextBlock ConnectButtonText;
+    internal Grid FilesPage;
+    internal TextBlock FilesHeaderText;
+    internal TextBlock FilesSubtitleText;
+    internal Button ReturnToActiveConnectionButton;
+    internal TextBlock ReturnToActiveConnectionButtonText;
+    internal TextBlock SecureFileSessionText;
+    internal TextBlock LocalComputerText;
+    internal TextBlock LocalFilesCaptionText;
+    internal Button LocalUpButton;
+    internal TextBlock LocalFolderText;
+    internal ListView LocalFilesList;
+    internal Button UploadButton;
+    internal TextBlock UploadButtonText;
+    internal Button DownloadButton;
+    internal TextBlock DownloadButtonText;
+    internal TextBlock RemoteComputerText;
+    internal TextBlock RemoteFilesCaptionText;
+    internal Button RemoteUpButton;
+    internal TextBlock RemoteFolderText;
+    internal ListView RemoteFilesList;
+    internal TextBlock TransferStatusText;
+    internal ProgressBar TransferProgressBar;
+    internal TextBlock TransferPercentText;
+    internal ScrollViewer SettingsPage;
+    internal TextBlock SettingsHeaderText;
+    internal TextBlock LanguageLabelText;
+    internal ComboBox LanguageComboBox;
+    internal TextBlock ThemeLabelText;
+    internal ComboBox ThemeComboBox;
+    internal CheckBox StartWithWindowsCheckBox;
+    internal TextBlock StartWithWindowsCheckBoxText;
+    internal CheckBox TrayMinimizeNotificationCheckBox;
+    internal TextBlock TrayMinimizeNotificationCheckBoxText;
+    internal CheckBox ChatNotificationSoundCheckBox;
+    internal TextBlock ChatNotificationSoundCheckBoxText;
+    internal TextBlock PermanentAccessTitleText;
+    internal CheckBox PermanentPasswordEnabledCheckBox;
+    internal TextBlock PermanentAccessOptionsHeading;
+    internal CheckBox AllowApprovalRequestCheckBox;
+    internal TextBlock AllowApprovalRequestText;
+    internal CheckBox PermanentAllowRelayCheckBox;
+    internal TextBlock PermanentAllowRelayText;
+    internal CheckBox AllowFileTransferAccessCheckBox;
+    internal TextBlock AllowFileTransferAccessText;
+    internal CheckBox AllowRemotePrintingBasicCheckBox;
+    internal TextBlock AllowRemotePrintingBasicText;
+    internal CheckBox AllowRemoteCommandBasicCheckBox;
+    internal TextBlock AllowRemoteCommandBasicText;
+    internal PasswordBox PermanentPasswordBox;
+    internal TextBox PermanentPasswordRevealTextBox;
+    internal Button PermanentPasswordEyeButton;
+    internal PasswordBox PermanentPasswordConfirmBox;
+    internal TextBox PermanentPasswordConfirmRevealTextBox;
+    internal Button PermanentPasswordConfirmEyeButton;
+    internal Button SaveSecurityButton;
+    internal TextBlock SaveSecurityButtonText;
+    internal Button EditPermanentPasswordButton;
+    internal TextBlock EditPermanentPasswordButtonText;
+    internal Button DeletePermanentPasswordButton;
+    internal TextBlock DeletePermanentPasswordButtonText;
+    internal TextBlock SecurityInfoText;
+    internal TextBlock UpdateTitleText;
+    internal TextBlock UpdateSubtitleText;
+    internal CheckBox AutomaticUpdatesCheckBox;
+    internal TextBlock UpdateStatusText;
+    internal TextBlock CurrentVersionLabelText;
+    internal TextBlock CurrentVersionValueText;
+    internal Button UpdateCheckButton;
+    internal TextBlock UpdateCheckButtonText;
+    internal TextBlock DiagnosticsTitleText;
+    internal TextBlock DiagnosticsSubtitleText;
+    internal TextBlock ConnectionStatusLabelText;
+    internal Ellipse ConnectionTestStatusDot;
+    internal TextBlock ConnectionTestStatusText;
+    internal Button ConnectionTestButton;
+    internal TextBlock ConnectionTestButtonText;
+    internal TextBlock ConnectionTestResultText;
+    internal TextBlock ServerRegionSectionTitleText;
+    internal TextBlock ServerRegionSectionSubtitleText;
+    internal TextBlock ServerRegionLabelText;
+    internal TextBlock ServerRegionValueText;
+    internal TextBlock NetworkConnectionTitleText;
+    internal TextBlock NetworkConnectionSubtitleText;
+    internal TextBlock ConnectionMethodLabelText;
+    internal TextBlock AutomaticRecommendedText;
+    internal CheckBox PreferDirectConnectionCheckBox;
+    internal CheckBox AllowRelayFallbackCheckBox;
+    internal CheckBox LanDiscoveryEnabledCheckBox;
+    internal CheckBox LosslessLanCheckBox;
+    internal TextBlock ApiEndpointValueText;
+    internal TextBlock SelectedRelayLabelText;
+    internal TextBlock SelectedRelayValueText;
+    internal TextBlock AssignedRelayLabelText;
+    internal TextBlock RelayAssignmentValueText;
+    internal TextBlock TlsValueText;
+    internal TextBlock PresenceLabelText;
+    internal TextBlock PresenceValueText;
+    internal TextBlock LanDiscoveryDiagLabelText;
+    internal TextBlock LanDiscoveryValueText;
+    internal TextBlock DirectConnectionDiagLabelText;
+    internal TextBlock DirectConnectionValueText;
+    internal TextBlock AdvancedEnrollmentCardTitleText;
+    internal TextBlock AdvancedEnrollmentSummaryText;
+    internal StackPanel AdvancedEnrollmentListPanel;
+    internal TextBlock AdvancedEnrollmentPrivacyText;
+    internal Grid SupportPage;
+    internal TextBlock SupportHeaderText;
+    internal TextBlock SupportSloganText;
+    internal TextBlock SupportCardTitleText;
+    internal TextBlock SupportCardSubtitleText;
+    internal TextBlock SupportIntroText;
+    internal TextBlock SupportOptionalNoteText;
+    internal TextBlock SupportClosingText;
+    internal TextBlock SupportAmountTitleText;
+    internal TextBlock SupportAmountSubtitleText;
+    internal Button SupportAmount50Button;
+    internal Button SupportAmount100Button;
+    internal Button SupportAmount250Button;
+    internal Button SupportAmount500Button;
+    internal Button SupportAmount10Button;
+    internal Button SupportCustomAmountButton;
+    internal TextBlock SupportCustomAmountButtonText;
+    internal StackPanel SupportCustomAmountPanel;
+    internal TextBlock SupportCustomAmountLabelText;
+    internal TextBox SupportCustomAmountTextBox;
+    internal TextBlock SupportSelectedAmountText;
+    internal Button SupportActionButton;
+    internal TextBlock SupportActionButtonText;
+    internal TextBlock SupportPaymentSecurityText;
+    internal Grid QuickHelpPage;
+    internal TextBlock QuickHelpTitleText;
+    internal TextBlock QuickHelpSubtitleText;
+    internal TextBlock QuickHelpNowTitleText;
+    internal TextBlock QuickHelpNowBodyText;
+    internal Button QuickHelpCopyIdButton;
+    internal TextBlock QuickHelpFutureTitleText;
+    internal TextBlock QuickHelpLinkTitleText;
+    internal TextBlock QuickHelpLinkBodyText;
+    internal TextBlock QuickHelpFamilyTitleText;
+    internal TextBlock QuickHelpFamilyBodyText;
+    internal TextBlock QuickHelpSafetyTitleText;
+    internal TextBlock QuickHelpSafetyBodyText;
+    internal TextBlock QuickHelpWebTitleText;
+    internal TextBlock QuickHelpWebBodyText;
+    internal Grid HelpPage;
+    internal TextBlock HelpPageTitleText;
+    internal TextBlock HelpPageSubtitleText;
+    internal TextBlock HelpQuickStartTitleText;
+    internal TextBlock HelpQuickStartBodyText;
+    internal TextBlock HelpConnectionTitleText;
+    internal TextBlock HelpConnectionBodyText;
+    internal TextBlock HelpPasswordTitleText;
+    internal TextBlock HelpPasswordBodyText;
+    internal TextBlock HelpFilesTitleText;
+    internal TextBlock HelpFilesBodyText;
+    internal TextBlock HelpDisplayTitleText;
+    internal TextBlock HelpDisplayBodyText;
+    internal TextBlock HelpSecurityTitleText;
+    internal TextBlock HelpSecurityBodyText;
+    internal TextBlock HelpDiagnosticsTitleText;
+    internal TextBlock HelpDiagnosticsBodyText;
+    internal Button CreateDiagnosticsPackageButton;
+    internal Grid ConnectionOverlay;
+    internal Ellipse RadarRing1;
+    internal ScaleTransform RadarRing1Scale;
+    internal Ellipse RadarRing2;
+    internal ScaleTransform RadarRing2Scale;
+    internal TextBlock ConnectingTitleText;
+    internal TextBlock ConnectingStatusText;
+    internal Grid CaptionButtonsGrid;
+    internal ColumnDefinition MinimizeCaptionColumn;
+    internal ColumnDefinition MaximizeCaptionColumn;
+    internal ColumnDefinition CloseCaptionColumn;
+    internal Button MinimizeButton;
+    internal Button MaximizeButton;
+    internal Button CloseButton;
+}
