@@ -178,6 +178,49 @@ public sealed partial class UzscEncoder
         return palette is not null && palette.Length < deflate.Length ? ((byte)2, palette) : ((byte)3, deflate);
     }
 
+    private static byte[]? TryEncodePaletteRle(byte[] pixels, int width, int height)
+    {
+        // Colours are indexed in order of first appearance; more than 256 cannot be addressed by
+        // a single index byte.
+        var indices = new Dictionary<uint, byte>();
+        using var palette = new MemoryStream();
+        for (int i = 0; i < pixels.Length; i += 4)
+        {
+            uint colour = BinaryPrimitives.ReadUInt32LittleEndian(pixels.AsSpan(i, 4));
+            if (!indices.ContainsKey(colour))
+            {
+                if (indices.Count == 256)
+                {
+                    return null;
+                }
+                indices.Add(colour, (byte)indices.Count);
+                palette.Write(pixels, i, 4);
+            }
+        }
+        using var output = new MemoryStream();
+        Span<byte> size = stackalloc byte[2];
+        BinaryPrimitives.WriteUInt16LittleEndian(size, (ushort)indices.Count);
+        output.Write(size);
+        palette.WriteTo(output);
+        for (int y = 0; y < height; y++)
+        {
+            int x = 0;
+            while (x < width)
+            {
+                uint colour = BinaryPrimitives.ReadUInt32LittleEndian(pixels.AsSpan((y * width + x) * 4, 4));
+                int run = 1;
+                while (x + run < width && BinaryPrimitives.ReadUInt32LittleEndian(pixels.AsSpan((y * width + x + run) * 4, 4)) == colour)
+                {
+                    run++;
+                }
+                WriteVarUInt(output, (uint)run);
+                output.WriteByte(indices[colour]);
+                x += run;
+            }
+        }
+        return output.ToArray();
+    }
+
     private static void WriteRecord(Stream stream, int x, int y, int width, int height, byte mode, byte[] payload)
     {
         Span<byte> h = stackalloc byte[RecordHeaderSize];
