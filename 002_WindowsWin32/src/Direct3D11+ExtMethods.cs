@@ -131,7 +131,7 @@ public static class Graphics_Direct3D11_ID3D11Device_Extensions
         @this.CreateDeferredContext(ContextFlags, null);
     }
 
-    public static unsafe void OpenSharedResource(this Graphics.Direct3D11.ID3D11Device @this, System.Runtime.InteropServices.SafeHandle hResource, in Guid ReturnedInterface, out void* ppResource)
+    public static unsafe void OpenSharedResource(this Graphics.Direct3D11.ID3D11Device @this, global::System.Runtime.InteropServices.SafeHandle hResource, in Guid ReturnedInterface, out void* ppResource)
     {
         bool hResource_gotRef = false;
         try
@@ -161,7 +161,7 @@ public static class Graphics_Direct3D11_ID3D11Device_Extensions
     }
 
     [OverloadResolutionPriority(1)]
-    public static unsafe void OpenSharedResource(this Graphics.Direct3D11.ID3D11Device @this, System.Runtime.InteropServices.SafeHandle hResource, in Guid ReturnedInterface)
+    public static unsafe void OpenSharedResource(this Graphics.Direct3D11.ID3D11Device @this, global::System.Runtime.InteropServices.SafeHandle hResource, in Guid ReturnedInterface)
     {
         bool hResource_gotRef = false;
         try

@@ -12,7 +12,6 @@ global using System.Globalization;
 global using System.Security.Cryptography;
 
 global using System.Runtime.InteropServices;
-global using System.Runtime.InteropServices.ComTypes;
 global using System.Runtime.InteropServices.Marshalling;
 
 global using Windows.Win32;

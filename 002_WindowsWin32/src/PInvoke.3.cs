@@ -9,7 +9,6 @@ namespace Windows.Win32
     /// <summary>
     ///  Provides access to functions exported by DLLs.
     /// </summary>
-    [GeneratedCode("Microsoft.Windows.CsWin32", "0.3.275+02bc0c298e.RR")]
     public static partial class PInvoke
     {
         [SupportedOSPlatform("windows6.1")]

@@ -2026,15 +2026,15 @@ namespace Windows.Win32 {
 		/// </summary>
 		[DllImport("MFPLAT", ExactSpelling = true, EntryPoint = "MFTEnumEx")]
 		[DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-		internal static extern unsafe global::Windows.Win32.Foundation.HRESULT MFTEnumEx(global::System.Guid guidCategory, [MarshalAs(UnmanagedType.U4)] global::Windows.Win32.Media.MediaFoundation.MFT_ENUM_FLAG Flags, [Optional] global::Windows.Win32.Media.MediaFoundation.MFT_REGISTER_TYPE_INFO* pInputType, [Optional] global::Windows.Win32.Media.MediaFoundation.MFT_REGISTER_TYPE_INFO* pOutputType, out global::Windows.Win32.Media.MediaFoundation.IMFActivate_unmanaged** pppMFTActivate, uint* pnumMFTActivate);
+		internal static extern unsafe global::Windows.Win32.Foundation.HRESULT _win32MFTEnumEx(global::System.Guid guidCategory, [MarshalAs(UnmanagedType.U4)] global::Windows.Win32.Media.MediaFoundation.MFT_ENUM_FLAG Flags, [Optional] global::Windows.Win32.Media.MediaFoundation.MFT_REGISTER_TYPE_INFO* pInputType, [Optional] global::Windows.Win32.Media.MediaFoundation.MFT_REGISTER_TYPE_INFO* pOutputType, out global::Windows.Win32.Media.MediaFoundation.IMFActivate_unmanaged** pppMFTActivate, uint* pnumMFTActivate);
 
 		/// <summary>
 		/// Ownership of the returned array is the same as for MFTEnumEx: release each activate,
 		/// then free the array with Marshal.FreeCoTaskMem. pAttributes can narrow the search, for
 		/// example to one adapter.
 		/// </summary>
-		[DllImport("MFPLAT", ExactSpelling = true)]
+		[DllImport("MFPLAT", ExactSpelling = true, EntryPoint = "MFTEnum2")]
 		[DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
-		internal static extern unsafe global::Windows.Win32.Foundation.HRESULT MFTEnum2(global::System.Guid guidCategory, [MarshalAs(UnmanagedType.U4)] global::Windows.Win32.Media.MediaFoundation.MFT_ENUM_FLAG Flags, [Optional] global::Windows.Win32.Media.MediaFoundation.MFT_REGISTER_TYPE_INFO* pInputType, [Optional] global::Windows.Win32.Media.MediaFoundation.MFT_REGISTER_TYPE_INFO* pOutputType, [Optional] global::Windows.Win32.Media.MediaFoundation.IMFAttributes pAttributes, out global::Windows.Win32.Media.MediaFoundation.IMFActivate_unmanaged** pppMFTActivate, uint* pnumMFTActivate);
+		internal static extern unsafe global::Windows.Win32.Foundation.HRESULT _win32MFTEnum2(global::System.Guid guidCategory, [MarshalAs(UnmanagedType.U4)] global::Windows.Win32.Media.MediaFoundation.MFT_ENUM_FLAG Flags, [Optional] global::Windows.Win32.Media.MediaFoundation.MFT_REGISTER_TYPE_INFO* pInputType, [Optional] global::Windows.Win32.Media.MediaFoundation.MFT_REGISTER_TYPE_INFO* pOutputType, [Optional] global::Windows.Win32.Media.MediaFoundation.IMFAttributes pAttributes, out global::Windows.Win32.Media.MediaFoundation.IMFActivate_unmanaged** pppMFTActivate, uint* pnumMFTActivate);
 	}
 }

@@ -18,77 +18,77 @@ namespace Windows.Win32.Graphics.Direct3D12;
 [global::System.Runtime.InteropServices.Guid("189819F1-1DB6-4B57-BE54-1821339B85F7")]
 public interface ID3D12Device : ID3D12Object
 {
-    unsafe void GetPrivateData(System.Guid* guid, ref uint pDataSize, [Optional] void* pData);
+    unsafe void GetPrivateData(global::System.Guid* guid, ref uint pDataSize, [Optional] void* pData);
 
-    unsafe void SetPrivateData(System.Guid* guid, uint DataSize, [Optional] void* pData);
+    unsafe void SetPrivateData(global::System.Guid* guid, uint DataSize, [Optional] void* pData);
 
-    unsafe void SetPrivateDataInterface(System.Guid* guid, [Optional, MarshalAs(UnmanagedType.IUnknown)] object? pData);
+    unsafe void SetPrivateDataInterface(global::System.Guid* guid, [Optional, MarshalAs(UnmanagedType.IUnknown)] object? pData);
 
     void SetName(PCWSTR Name);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     uint GetNodeCount();
 
-    unsafe void CreateCommandQueue(D3D12_COMMAND_QUEUE_DESC* pDesc, System.Guid* riid, [MarshalAs(UnmanagedType.IUnknown)] out object? ppCommandQueue);
+    unsafe void CreateCommandQueue(D3D12_COMMAND_QUEUE_DESC* pDesc, global::System.Guid* riid, [MarshalAs(UnmanagedType.IUnknown)] out object? ppCommandQueue);
 
-    unsafe void CreateCommandAllocator(D3D12_COMMAND_LIST_TYPE type, System.Guid* riid, [MarshalAs(UnmanagedType.IUnknown)] out object? ppCommandAllocator);
+    unsafe void CreateCommandAllocator(D3D12_COMMAND_LIST_TYPE type, global::System.Guid* riid, [MarshalAs(UnmanagedType.IUnknown)] out object? ppCommandAllocator);
 
-    unsafe void CreateGraphicsPipelineState(in D3D12_GRAPHICS_PIPELINE_STATE_DESC pDesc, System.Guid* riid, [MarshalAs(UnmanagedType.IUnknown)] out object? ppPipelineState);
+    unsafe void CreateGraphicsPipelineState(in D3D12_GRAPHICS_PIPELINE_STATE_DESC pDesc, global::System.Guid* riid, [MarshalAs(UnmanagedType.IUnknown)] out object? ppPipelineState);
 
-    unsafe void CreateComputePipelineState(in D3D12_COMPUTE_PIPELINE_STATE_DESC pDesc, System.Guid* riid, [MarshalAs(UnmanagedType.IUnknown)] out object? ppPipelineState);
+    unsafe void CreateComputePipelineState(in D3D12_COMPUTE_PIPELINE_STATE_DESC pDesc, global::System.Guid* riid, [MarshalAs(UnmanagedType.IUnknown)] out object? ppPipelineState);
 
-    unsafe void CreateCommandList(uint nodeMask, D3D12_COMMAND_LIST_TYPE type, ID3D12CommandAllocator pCommandAllocator, [Optional] ID3D12PipelineState? pInitialState, System.Guid* riid, [MarshalAs(UnmanagedType.IUnknown)] out object? ppCommandList);
+    unsafe void CreateCommandList(uint nodeMask, D3D12_COMMAND_LIST_TYPE type, ID3D12CommandAllocator pCommandAllocator, [Optional] ID3D12PipelineState? pInitialState, global::System.Guid* riid, [MarshalAs(UnmanagedType.IUnknown)] out object? ppCommandList);
 
     unsafe void CheckFeatureSupport(D3D12_FEATURE Feature, void* pFeatureSupportData, uint FeatureSupportDataSize);
 
-    unsafe void CreateDescriptorHeap(D3D12_DESCRIPTOR_HEAP_DESC* pDescriptorHeapDesc, System.Guid* riid, [MarshalAs(UnmanagedType.IUnknown)] out object? ppvHeap);
+    unsafe void CreateDescriptorHeap(D3D12_DESCRIPTOR_HEAP_DESC* pDescriptorHeapDesc, global::System.Guid* riid, [MarshalAs(UnmanagedType.IUnknown)] out object? ppvHeap);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     uint GetDescriptorHandleIncrementSize(D3D12_DESCRIPTOR_HEAP_TYPE DescriptorHeapType);
 
-    unsafe void CreateRootSignature(uint nodeMask, void* pBlobWithRootSignature, nuint blobLengthInBytes, System.Guid* riid, [MarshalAs(UnmanagedType.IUnknown)] out object? ppvRootSignature);
+    unsafe void CreateRootSignature(uint nodeMask, void* pBlobWithRootSignature, nuint blobLengthInBytes, global::System.Guid* riid, [MarshalAs(UnmanagedType.IUnknown)] out object? ppvRootSignature);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     unsafe void CreateConstantBufferView([Optional] D3D12_CONSTANT_BUFFER_VIEW_DESC* pDesc, D3D12_CPU_DESCRIPTOR_HANDLE DestDescriptor);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     unsafe void CreateShaderResourceView([Optional] ID3D12Resource? pResource, [Optional] D3D12_SHADER_RESOURCE_VIEW_DESC* pDesc, D3D12_CPU_DESCRIPTOR_HANDLE DestDescriptor);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     unsafe void CreateUnorderedAccessView([Optional] ID3D12Resource? pResource, [Optional] ID3D12Resource? pCounterResource, [Optional] D3D12_UNORDERED_ACCESS_VIEW_DESC* pDesc, D3D12_CPU_DESCRIPTOR_HANDLE DestDescriptor);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     unsafe void CreateRenderTargetView([Optional] ID3D12Resource? pResource, [Optional] D3D12_RENDER_TARGET_VIEW_DESC* pDesc, D3D12_CPU_DESCRIPTOR_HANDLE DestDescriptor);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     unsafe void CreateDepthStencilView([Optional] ID3D12Resource? pResource, [Optional] D3D12_DEPTH_STENCIL_VIEW_DESC* pDesc, D3D12_CPU_DESCRIPTOR_HANDLE DestDescriptor);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     unsafe void CreateSampler(D3D12_SAMPLER_DESC* pDesc, D3D12_CPU_DESCRIPTOR_HANDLE DestDescriptor);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     unsafe void CopyDescriptors(uint NumDestDescriptorRanges, D3D12_CPU_DESCRIPTOR_HANDLE* pDestDescriptorRangeStarts, [Optional] uint* pDestDescriptorRangeSizes, uint NumSrcDescriptorRanges, D3D12_CPU_DESCRIPTOR_HANDLE* pSrcDescriptorRangeStarts, [Optional] uint* pSrcDescriptorRangeSizes, D3D12_DESCRIPTOR_HEAP_TYPE DescriptorHeapsType);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     void CopyDescriptorsSimple(uint NumDescriptors, D3D12_CPU_DESCRIPTOR_HANDLE DestDescriptorRangeStart, D3D12_CPU_DESCRIPTOR_HANDLE SrcDescriptorRangeStart, D3D12_DESCRIPTOR_HEAP_TYPE DescriptorHeapsType);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     unsafe D3D12_RESOURCE_ALLOCATION_INFO* GetResourceAllocationInfo_StructReturn(D3D12_RESOURCE_ALLOCATION_INFO* __retVal, uint visibleMask, uint numResourceDescs, D3D12_RESOURCE_DESC* pResourceDescs);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     unsafe D3D12_HEAP_PROPERTIES* GetCustomHeapProperties_StructReturn(D3D12_HEAP_PROPERTIES* __retVal, uint nodeMask, D3D12_HEAP_TYPE heapType);
 
-    unsafe void CreateCommittedResource(D3D12_HEAP_PROPERTIES* pHeapProperties, D3D12_HEAP_FLAGS HeapFlags, D3D12_RESOURCE_DESC* pDesc, D3D12_RESOURCE_STATES InitialResourceState, [Optional] D3D12_CLEAR_VALUE* pOptimizedClearValue, System.Guid* riidResource, [Optional] void** ppvResource);
+    unsafe void CreateCommittedResource(D3D12_HEAP_PROPERTIES* pHeapProperties, D3D12_HEAP_FLAGS HeapFlags, D3D12_RESOURCE_DESC* pDesc, D3D12_RESOURCE_STATES InitialResourceState, [Optional] D3D12_CLEAR_VALUE* pOptimizedClearValue, global::System.Guid* riidResource, [Optional] void** ppvResource);
 
-    unsafe void CreateHeap(D3D12_HEAP_DESC* pDesc, System.Guid* riid, [Optional] void** ppvHeap);
+    unsafe void CreateHeap(D3D12_HEAP_DESC* pDesc, global::System.Guid* riid, [Optional] void** ppvHeap);
 
-    unsafe void CreatePlacedResource(ID3D12Heap pHeap, ulong HeapOffset, D3D12_RESOURCE_DESC* pDesc, D3D12_RESOURCE_STATES InitialState, [Optional] D3D12_CLEAR_VALUE* pOptimizedClearValue, System.Guid* riid, [Optional] void** ppvResource);
+    unsafe void CreatePlacedResource(ID3D12Heap pHeap, ulong HeapOffset, D3D12_RESOURCE_DESC* pDesc, D3D12_RESOURCE_STATES InitialState, [Optional] D3D12_CLEAR_VALUE* pOptimizedClearValue, global::System.Guid* riid, [Optional] void** ppvResource);
 
-    unsafe void CreateReservedResource(D3D12_RESOURCE_DESC* pDesc, D3D12_RESOURCE_STATES InitialState, [Optional] D3D12_CLEAR_VALUE* pOptimizedClearValue, System.Guid* riid, [Optional] void** ppvResource);
+    unsafe void CreateReservedResource(D3D12_RESOURCE_DESC* pDesc, D3D12_RESOURCE_STATES InitialState, [Optional] D3D12_CLEAR_VALUE* pOptimizedClearValue, global::System.Guid* riid, [Optional] void** ppvResource);
 
     unsafe void CreateSharedHandle(ID3D12DeviceChild pObject, [Optional] SECURITY_ATTRIBUTES* pAttributes, uint Access, [Optional] PCWSTR Name, HANDLE* pHandle);
 
-    unsafe void OpenSharedHandle(HANDLE NTHandle, System.Guid* riid, [Optional] void** ppvObj);
+    unsafe void OpenSharedHandle(HANDLE NTHandle, global::System.Guid* riid, [Optional] void** ppvObj);
 
     unsafe void OpenSharedHandleByName(PCWSTR Name, uint Access, HANDLE* pNTHandle);
 
@@ -96,22 +96,22 @@ public interface ID3D12Device : ID3D12Object
 
     void Evict(uint NumObjects, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 0)] ID3D12Pageable[] ppObjects);
 
-    unsafe void CreateFence(ulong InitialValue, D3D12_FENCE_FLAGS Flags, System.Guid* riid, [MarshalAs(UnmanagedType.IUnknown)] out object? ppFence);
+    unsafe void CreateFence(ulong InitialValue, D3D12_FENCE_FLAGS Flags, global::System.Guid* riid, [MarshalAs(UnmanagedType.IUnknown)] out object? ppFence);
 
     void GetDeviceRemovedReason();
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     unsafe void GetCopyableFootprints(D3D12_RESOURCE_DESC* pResourceDesc, uint FirstSubresource, uint NumSubresources, ulong BaseOffset, [Optional] D3D12_PLACED_SUBRESOURCE_FOOTPRINT* pLayouts, [Optional] uint* pNumRows, [Optional] ulong* pRowSizeInBytes, [Optional] ulong* pTotalBytes);
 
-    unsafe void CreateQueryHeap(D3D12_QUERY_HEAP_DESC* pDesc, System.Guid* riid, [Optional] void** ppvHeap);
+    unsafe void CreateQueryHeap(D3D12_QUERY_HEAP_DESC* pDesc, global::System.Guid* riid, [Optional] void** ppvHeap);
 
     void SetStablePowerState(BOOL Enable);
 
-    unsafe void CreateCommandSignature(D3D12_COMMAND_SIGNATURE_DESC* pDesc, [Optional] ID3D12RootSignature? pRootSignature, System.Guid* riid, [Optional] void** ppvCommandSignature);
+    unsafe void CreateCommandSignature(D3D12_COMMAND_SIGNATURE_DESC* pDesc, [Optional] ID3D12RootSignature? pRootSignature, global::System.Guid* riid, [Optional] void** ppvCommandSignature);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     unsafe void GetResourceTiling(ID3D12Resource pTiledResource, [Optional] uint* pNumTilesForEntireResource, [Optional] D3D12_PACKED_MIP_INFO* pPackedMipDesc, [Optional] D3D12_TILE_SHAPE* pStandardTileShapeForNonPackedMips, [Optional] uint* pNumSubresourceTilings, uint FirstSubresourceTilingToGet, D3D12_SUBRESOURCE_TILING* pSubresourceTilingsForNonPackedMips);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     unsafe LUID* GetAdapterLuid_StructReturn(LUID* __retVal);
 }

@@ -12,13 +12,13 @@ namespace Windows.Win32.Graphics.Direct3D12;
 [global::System.Runtime.InteropServices.Guid("905DB94B-A00C-4140-9DF5-2B64CA9EA357")]
 public interface ID3D12DeviceChild : ID3D12Object
 {
-    unsafe void GetPrivateData(System.Guid* guid, ref uint pDataSize, [Optional] void* pData);
+    unsafe void GetPrivateData(global::System.Guid* guid, ref uint pDataSize, [Optional] void* pData);
 
-    unsafe void SetPrivateData(System.Guid* guid, uint DataSize, [Optional] void* pData);
+    unsafe void SetPrivateData(global::System.Guid* guid, uint DataSize, [Optional] void* pData);
 
-    unsafe void SetPrivateDataInterface(System.Guid* guid, [Optional, MarshalAs(UnmanagedType.IUnknown)] object? pData);
+    unsafe void SetPrivateDataInterface(global::System.Guid* guid, [Optional, MarshalAs(UnmanagedType.IUnknown)] object? pData);
 
     void SetName(PCWSTR Name);
 
-    unsafe void GetDevice(System.Guid* riid, [Optional] void** ppvDevice);
+    unsafe void GetDevice(global::System.Guid* riid, [Optional] void** ppvDevice);
 }

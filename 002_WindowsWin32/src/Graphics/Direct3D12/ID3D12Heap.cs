@@ -12,16 +12,16 @@ namespace Windows.Win32.Graphics.Direct3D12;
 [global::System.Runtime.InteropServices.Guid("6B3B2502-6E51-45B3-90EE-9884265E8DF3")]
 public interface ID3D12Heap : ID3D12Pageable
 {
-    unsafe void GetPrivateData(System.Guid* guid, ref uint pDataSize, [Optional] void* pData);
+    unsafe void GetPrivateData(global::System.Guid* guid, ref uint pDataSize, [Optional] void* pData);
 
-    unsafe void SetPrivateData(System.Guid* guid, uint DataSize, [Optional] void* pData);
+    unsafe void SetPrivateData(global::System.Guid* guid, uint DataSize, [Optional] void* pData);
 
-    unsafe void SetPrivateDataInterface(System.Guid* guid, [Optional, MarshalAs(UnmanagedType.IUnknown)] object? pData);
+    unsafe void SetPrivateDataInterface(global::System.Guid* guid, [Optional, MarshalAs(UnmanagedType.IUnknown)] object? pData);
 
     void SetName(PCWSTR Name);
 
-    unsafe void GetDevice(System.Guid* riid, [Optional] void** ppvDevice);
+    unsafe void GetDevice(global::System.Guid* riid, [Optional] void** ppvDevice);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     unsafe D3D12_HEAP_DESC* GetDesc_StructReturn(D3D12_HEAP_DESC* __retVal);
 }

@@ -12,11 +12,11 @@ namespace Windows.Win32.Graphics.Direct3D12;
 [global::System.Runtime.InteropServices.Guid("C4FEC28F-7966-4E95-9F94-F431CB56C3B8")]
 public interface ID3D12Object
 {
-    unsafe void GetPrivateData(System.Guid* guid, ref uint pDataSize, [Optional] void* pData);
+    unsafe void GetPrivateData(global::System.Guid* guid, ref uint pDataSize, [Optional] void* pData);
 
-    unsafe void SetPrivateData(System.Guid* guid, uint DataSize, [Optional] void* pData);
+    unsafe void SetPrivateData(global::System.Guid* guid, uint DataSize, [Optional] void* pData);
 
-    unsafe void SetPrivateDataInterface(System.Guid* guid, [Optional, MarshalAs(UnmanagedType.IUnknown)] object? pData);
+    unsafe void SetPrivateDataInterface(global::System.Guid* guid, [Optional, MarshalAs(UnmanagedType.IUnknown)] object? pData);
 
     void SetName(PCWSTR Name);
 }

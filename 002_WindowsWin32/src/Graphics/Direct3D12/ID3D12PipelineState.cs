@@ -13,15 +13,15 @@ namespace Windows.Win32.Graphics.Direct3D12;
 [global::System.Runtime.InteropServices.Guid("765A30F3-F624-4C6F-A828-ACE948622445")]
 public interface ID3D12PipelineState : ID3D12Pageable
 {
-    unsafe void GetPrivateData(System.Guid* guid, ref uint pDataSize, [Optional] void* pData);
+    unsafe void GetPrivateData(global::System.Guid* guid, ref uint pDataSize, [Optional] void* pData);
 
-    unsafe void SetPrivateData(System.Guid* guid, uint DataSize, [Optional] void* pData);
+    unsafe void SetPrivateData(global::System.Guid* guid, uint DataSize, [Optional] void* pData);
 
-    unsafe void SetPrivateDataInterface(System.Guid* guid, [Optional, MarshalAs(UnmanagedType.IUnknown)] object? pData);
+    unsafe void SetPrivateDataInterface(global::System.Guid* guid, [Optional, MarshalAs(UnmanagedType.IUnknown)] object? pData);
 
     void SetName(PCWSTR Name);
 
-    unsafe void GetDevice(System.Guid* riid, [Optional] void** ppvDevice);
+    unsafe void GetDevice(global::System.Guid* riid, [Optional] void** ppvDevice);
 
     void GetCachedBlob(out ID3DBlob? ppBlob);
 }

@@ -12,25 +12,25 @@ namespace Windows.Win32.Graphics.Direct3D12;
 [global::System.Runtime.InteropServices.Guid("696442BE-A72E-4059-BC79-5B5C98040FAD")]
 public interface ID3D12Resource : ID3D12Pageable
 {
-    unsafe void GetPrivateData(System.Guid* guid, ref uint pDataSize, [Optional] void* pData);
+    unsafe void GetPrivateData(global::System.Guid* guid, ref uint pDataSize, [Optional] void* pData);
 
-    unsafe void SetPrivateData(System.Guid* guid, uint DataSize, [Optional] void* pData);
+    unsafe void SetPrivateData(global::System.Guid* guid, uint DataSize, [Optional] void* pData);
 
-    unsafe void SetPrivateDataInterface(System.Guid* guid, [Optional, MarshalAs(UnmanagedType.IUnknown)] object? pData);
+    unsafe void SetPrivateDataInterface(global::System.Guid* guid, [Optional, MarshalAs(UnmanagedType.IUnknown)] object? pData);
 
     void SetName(PCWSTR Name);
 
-    unsafe void GetDevice(System.Guid* riid, [Optional] void** ppvDevice);
+    unsafe void GetDevice(global::System.Guid* riid, [Optional] void** ppvDevice);
 
     unsafe void Map(uint Subresource, [Optional] D3D12_RANGE* pReadRange, [Optional] void** ppData);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     unsafe void Unmap(uint Subresource, [Optional] D3D12_RANGE* pWrittenRange);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     unsafe D3D12_RESOURCE_DESC* GetDesc_StructReturn(D3D12_RESOURCE_DESC* __retVal);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     ulong GetGPUVirtualAddress();
 
     unsafe void WriteToSubresource(uint DstSubresource, [Optional] D3D12_BOX* pDstBox, void* pSrcData, uint SrcRowPitch, uint SrcDepthPitch);
