@@ -1,0 +1,12 @@
+using System.CodeDom.Compiler;
+
+namespace Windows.Win32.Graphics.Direct3D12;
+
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.275+02bc0c298e.RR")]
+public struct D3D12_DESCRIPTOR_HEAP_DESC
+{
+    public D3D12_DESCRIPTOR_HEAP_TYPE Type;
+    public uint NumDescriptors;
+    public D3D12_DESCRIPTOR_HEAP_FLAGS Flags;
+    public uint NodeMask;
+}

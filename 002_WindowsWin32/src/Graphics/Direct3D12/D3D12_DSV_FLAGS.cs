@@ -1,0 +1,13 @@
+using System;
+using System.CodeDom.Compiler;
+
+namespace Windows.Win32.Graphics.Direct3D12;
+
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.275+02bc0c298e.RR")]
+[Flags]
+public enum D3D12_DSV_FLAGS : int
+{
+    D3D12_DSV_FLAG_NONE = 0,
+    D3D12_DSV_FLAG_READ_ONLY_DEPTH = 1,
+    D3D12_DSV_FLAG_READ_ONLY_STENCIL = 2,
+}

@@ -1,0 +1,14 @@
+using System;
+using System.CodeDom.Compiler;
+
+namespace Windows.Win32.Graphics.Direct3D12;
+
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.275+02bc0c298e.RR")]
+[Flags]
+public enum D3D12_FENCE_FLAGS : int
+{
+    D3D12_FENCE_FLAG_NONE = 0,
+    D3D12_FENCE_FLAG_SHARED = 1,
+    D3D12_FENCE_FLAG_SHARED_CROSS_ADAPTER = 2,
+    D3D12_FENCE_FLAG_NON_MONITORED = 4,
+}

@@ -1,0 +1,24 @@
+using System.CodeDom.Compiler;
+
+namespace Windows.Win32.Graphics.Direct3D12;
+
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.275+02bc0c298e.RR")]
+public enum D3D12_LOGIC_OP : int
+{
+    D3D12_LOGIC_OP_CLEAR = 0,
+    D3D12_LOGIC_OP_SET = 1,
+    D3D12_LOGIC_OP_COPY = 2,
+    D3D12_LOGIC_OP_COPY_INVERTED = 3,
+    D3D12_LOGIC_OP_NOOP = 4,
+    D3D12_LOGIC_OP_INVERT = 5,
+    D3D12_LOGIC_OP_AND = 6,
+    D3D12_LOGIC_OP_NAND = 7,
+    D3D12_LOGIC_OP_OR = 8,
+    D3D12_LOGIC_OP_NOR = 9,
+    D3D12_LOGIC_OP_XOR = 10,
+    D3D12_LOGIC_OP_EQUIV = 11,
+    D3D12_LOGIC_OP_AND_REVERSE = 12,
+    D3D12_LOGIC_OP_AND_INVERTED = 13,
+    D3D12_LOGIC_OP_OR_REVERSE = 14,
+    D3D12_LOGIC_OP_OR_INVERTED = 15,
+}

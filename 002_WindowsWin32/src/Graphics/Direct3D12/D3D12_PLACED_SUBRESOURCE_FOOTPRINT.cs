@@ -1,0 +1,10 @@
+using System.CodeDom.Compiler;
+
+namespace Windows.Win32.Graphics.Direct3D12;
+
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.275+02bc0c298e.RR")]
+public struct D3D12_PLACED_SUBRESOURCE_FOOTPRINT
+{
+    public ulong Offset;
+    public D3D12_SUBRESOURCE_FOOTPRINT Footprint;
+}

@@ -1,0 +1,12 @@
+using System.CodeDom.Compiler;
+
+namespace Windows.Win32.Graphics.Direct3D12;
+
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.275+02bc0c298e.RR")]
+public struct D3D12_SUBRESOURCE_TILING
+{
+    public uint WidthInTiles;
+    public ushort HeightInTiles;
+    public ushort DepthInTiles;
+    public uint StartTileIndexInOverallResource;
+}

@@ -1,0 +1,13 @@
+using System.CodeDom.Compiler;
+
+namespace Windows.Win32.Graphics.Direct3D12;
+
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.275+02bc0c298e.RR")]
+public struct D3D12_TEX1D_ARRAY_SRV
+{
+    public uint MostDetailedMip;
+    public uint MipLevels;
+    public uint FirstArraySlice;
+    public uint ArraySize;
+    public float ResourceMinLODClamp;
+}
