@@ -1,3 +1,4 @@
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
@@ -99,6 +100,7 @@ public sealed class LanDiscoveryService : IAsyncDisposable
                 if (message.DeviceId == _deviceId)
                     continue;
 
+                PassivePresence.Touch(message.DeviceId);
                 RegisterPeer(message, result.RemoteEndPoint.Address);
 
                 // Only probes are answered. Answering responses as well would make two peers reply

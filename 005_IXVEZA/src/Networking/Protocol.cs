@@ -1,4 +1,5 @@
 using System.Buffers.Binary;
+using System.IO;
 using System.Text.Json;
 using System.Security.Cryptography;
 
@@ -44,13 +45,13 @@ public static class Protocol
     public static async Task<ProtocolMessage?> ReadAsync(
         Stream stream,
         CancellationToken ct,
-        Action? onReadProgress = null)
+        Action? onActivity = null)
     {
         byte[] header = new byte[5];
 
         // Returns null if the stream ends before a whole frame arrives; an out-of-range length
         // throws instead.
-        if (!await ReadExactAsync(stream, header, ct, onReadProgress))
+        if (!await ReadExactAsync(stream, header, ct, onActivity))
             return null;
 
         // The type byte is cast without checking, so unknown values pass through.
@@ -67,7 +68,7 @@ public static class Protocol
         byte[] payload = new byte[payloadLength];
 
         if (payloadLength > 0 &&
-            !await ReadExactAsync(stream, payload, ct, onReadProgress))
+            !await ReadExactAsync(stream, payload, ct, onActivity))
             return null;
 
         return new ProtocolMessage
