@@ -1,0 +1,26 @@
+using System.IO;
+using System.Runtime.CompilerServices;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace IXVEZA.Tests;
+
+/// <summary>
+/// Points the user profile (HOME, XDG_DATA_HOME: %LocalAppData% and the home folder on Linux) at a
+/// temp folder before any test runs, so that settings, certificates, pins and logs stay out of the
+/// real profile. Tests run one at a time because they share that profile.
+/// </summary>
+internal static class TestEnvironment
+{
+    public static string Home { get; } = Path.Combine(Path.GetTempPath(), "ixveza-tests-" + Environment.ProcessId);
+
+    [ModuleInitializer]
+    internal static void Initialize()
+    {
+        Directory.CreateDirectory(Home);
+        Environment.SetEnvironmentVariable("HOME", Home);
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Home, ".local", "share"));
+        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, ".config"));
+    }
+}
