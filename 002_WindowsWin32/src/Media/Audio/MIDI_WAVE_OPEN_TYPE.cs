@@ -1,0 +1,24 @@
+using System;
+using System.CodeDom.Compiler;
+
+namespace Windows.Win32.Media.Audio;
+
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.275+02bc0c298e.RR")]
+[Flags]
+public enum MIDI_WAVE_OPEN_TYPE : uint
+{
+    CALLBACK_TYPEMASK = 458752,
+    CALLBACK_NULL = 0,
+    CALLBACK_WINDOW = 65536,
+    CALLBACK_TASK = 131072,
+    CALLBACK_FUNCTION = 196608,
+    CALLBACK_THREAD = 131072,
+    CALLBACK_EVENT = 327680,
+    WAVE_FORMAT_QUERY = 1,
+    WAVE_ALLOWSYNC = 2,
+    WAVE_MAPPED = 4,
+    WAVE_FORMAT_DIRECT = 8,
+    WAVE_FORMAT_DIRECT_QUERY = 9,
+    WAVE_MAPPED_DEFAULT_COMMUNICATION_DEVICE = 16,
+    MIDI_IO_STATUS = 32,
+}

@@ -1,0 +1,12 @@
+using System.CodeDom.Compiler;
+
+namespace Windows.Win32.Media.MediaFoundation;
+
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.275+02bc0c298e.RR")]
+public struct MFARGB
+{
+    public byte rgbBlue;
+    public byte rgbGreen;
+    public byte rgbRed;
+    public byte rgbAlpha;
+}

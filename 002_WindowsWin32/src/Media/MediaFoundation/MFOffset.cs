@@ -1,0 +1,10 @@
+using System.CodeDom.Compiler;
+
+namespace Windows.Win32.Media.MediaFoundation;
+
+[GeneratedCode("Microsoft.Windows.CsWin32", "0.3.275+02bc0c298e.RR")]
+public struct MFOffset
+{
+    public ushort fract;
+    public short value;
+}
