@@ -43,7 +43,9 @@ public sealed class ManagementEnrollmentTests : IDisposable
         string name = Convert.ToBase64String(Encoding.UTF8.GetBytes("Muhasebe"));
         typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static)!
             .Invoke(null, [new[] { "--approve-readonly", "123456789", Pin, "987654321", name }]);
-        Assert.Equal(0, Environment.ExitCode);
+        int exitCode = Environment.ExitCode;
+        Environment.ExitCode = 0;
+        Assert.Equal(0, exitCode);
         // The installer places the agent, and so its settings, in this folder.
         Directory.CreateDirectory(Path.Combine("IXVEZA", "ManagementAgent"));
         File.Copy(AgentConfig, Path.Combine("IXVEZA", "ManagementAgent", "appsettings.json"));
