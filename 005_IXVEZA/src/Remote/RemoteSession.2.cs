@@ -9,9 +9,7 @@ using System.Text.Encodings.Web;
 using System.Text.Json;
 using System.Windows;
 using System.Windows.Forms;
-using IXVEZA.Connectivity;
 using IXVEZA.Networking;
-using IXVEZA.Security;
 using IXVEZA.Services;
 
 namespace IXVEZA.Remote;

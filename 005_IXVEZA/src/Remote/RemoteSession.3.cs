@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.IO;
 using IXVEZA.Networking;
 using System.IO.Compression;
 using System.Buffers.Binary;
@@ -59,7 +60,7 @@ public sealed partial class RemoteSession : IAsyncDisposable
         byte[] buttonPayload = Protocol.Json(new MouseButtonData { Button = button, Down = down });
         // Both messages are written under one hold of the write lock, so no other message can land
         // between the move and the button. The button then acts at the given position.
-        await _writeLock.WaitAsync(isInput: true, _sessionToken);
+        await _writeLock.WaitAsync(control: true, _sessionToken);
         try
         {
             await Protocol.WriteAsync(_stream, MessageType.MouseMove, movePayload, _sessionToken);
@@ -122,7 +123,7 @@ public sealed partial class RemoteSession : IAsyncDisposable
             MessageType.CursorShape or MessageType.KeyEvent or MessageType.Disconnect or MessageType.FrameTransportFeedback or
             MessageType.WindowDragPreview or MessageType.SystemAudioRequest or MessageType.SystemAudioState or
             MessageType.SystemAudioPcm;
-        await _writeLock.WaitAsync(isInput: priority, _sessionToken);
+        await _writeLock.WaitAsync(control: priority, _sessionToken);
         try { await Protocol.WriteAsync(_stream, type, payload, _sessionToken); }
         catch
         {
@@ -171,7 +172,7 @@ public sealed partial class RemoteSession : IAsyncDisposable
         _systemAudio.Dispose();
         // Pending awaiters are cancelled before the maps are cleared, so none is left waiting
         // forever.
-        foreach (var ack in _frameAcks.Values) ack.Completion.TrySetCanceled();
+        foreach (var ack in _frameAcks.Values) ack.Source.TrySetCanceled();
         _frameAcks.Clear();
         ScreenCaptureService.RestoreAllResolutions();
         CleanupIncomingTransfers();

@@ -14,7 +14,7 @@ namespace IXVEZA.Remote;
 
 public sealed partial class RemoteSession : IAsyncDisposable
 {
-    private async Task ReceiveLoopAsync()
+    public async Task RunControllerReceiveLoopAsync()
     {
         // Activity is tracked with the monotonic Stopwatch timestamp so that
         // system clock adjustments do not affect it.
@@ -107,7 +107,7 @@ public sealed partial class RemoteSession : IAsyncDisposable
                     break;
                 }
 
-                await HandleControllerMessageAsync(message);
+                await HandleMessageAsync(message);
             }
         }
         catch (OperationCanceledException)

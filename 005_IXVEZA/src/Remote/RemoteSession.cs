@@ -161,7 +161,6 @@ namespace IXVEZA.Remote;
 		    private volatile bool _remoteSupportsWindowDragPreview;
 		    private volatile bool _remoteLeftDown;
 		    private int _remoteLeftGesture;
-		    private RemoteSession.PendingPointerMove _pendingPointerMove;
 		    public event Action<WindowDragPreviewData>? WindowDragPreviewReceived;
 		    public event Func<Task>? AppliedFrameBarrier;
 		    private volatile bool _remoteSupportsPerformanceDiagnostics;
