@@ -1,4 +1,3 @@
-using System.Management;
 using System.Net.NetworkInformation;
 
 namespace IXVEZA.Remote;
