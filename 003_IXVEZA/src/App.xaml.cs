@@ -25,6 +25,8 @@ public partial class App : Application
             // The dialog needs the saved language, since startup stops before the main window.
             LocalizationService.SetCurrentLanguage(SettingsService.Load().Language);
             ModernDialogWindow.ShowInfo(null, "IXVEZA", LocalizationService.T("AlreadyRunning"), LocalizationService.T("Ok"));
+            // Without this, WPF would still load StartupUri and show a main window after OnStartup.
+            StartupUri = null;
             Shutdown();
             return;
         }

@@ -11,8 +11,6 @@ using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Media.Effects;
 using System.Windows.Media.TextFormatting;
-using IXVEZA.Core.Models;
-using IXVEZA.Core.Protocol;
 using IXVEZA.Remote;
 using IXVEZA.Services;
 using Forms = System.Windows.Forms;
@@ -240,7 +238,7 @@ public partial class MainWindow : Window
             if (full is not null)
                 return File.Exists(full) || Directory.Exists(full);
 
-            return RemoteFileSystemEntries.Any(entry => !entry.Name.Equals("..", StringComparison.OrdinalIgnoreCase) &&
+            return _remoteFiles.Any(entry => !entry.Name.Equals("..", StringComparison.OrdinalIgnoreCase) &&
                                                        entry.Name.Equals(candidate, StringComparison.OrdinalIgnoreCase));
         }
 

@@ -82,6 +82,7 @@ public partial class MainWindow
     public MainWindow()
     {
         InitializeComponent();
+        InitializeLayoutEvents();
         foreach (var box in GetIpv4AddressBoxes())
         {
             DataObject.AddPastingHandler(box, DirectAddress_Pasting);
@@ -199,7 +200,7 @@ public partial class MainWindow
     {
         if (_startedByWindows)
         {
-            HideToSystemTray(showTrayNotification: false);
+            HideToSystemTray(showNotification: false);
             Opacity = 1;
         }
         else
@@ -578,7 +579,7 @@ public partial class MainWindow
             SetActiveRelayAssignment(relay);
             await host.AcceptRelaySessionAsync(
                 relay.Host, relay.Port, relay.Token, relay.Protocol, ResolveRelayId(relay),
-                automaticRecovery: automaticRecovery);
+                fastRecovery: automaticRecovery);
         }
         catch (Exception ex)
         {

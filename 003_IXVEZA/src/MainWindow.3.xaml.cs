@@ -262,7 +262,7 @@ private async Task StartLanDiscoveryAsync()
                     L("Allow"),
                     L("Reject"),
                     "?",
-                    high: true) && _settings.AllowApprovalRequests && _session == null && DateTime.UtcNow > _reconnectExpectedUntilUtc;
+                    alwaysOnTop: true) && _settings.AllowApprovalRequests && _session == null && DateTime.UtcNow > _reconnectExpectedUntilUtc;
             }
             finally
             {
@@ -302,7 +302,7 @@ private async Task StartLanDiscoveryAsync()
                 isTurkish ? "İzin Ver" : "Allow",
                 isTurkish ? "Reddet" : "Reject",
                 "▣",
-                high: false);
+                alwaysOnTop: false);
         });
 
         // Enrollment only happens after the user approves; a rejection returns without touching

@@ -302,7 +302,7 @@ public partial class MainWindow : Window
         if (!isLocal) QueueRemoteThumbnailsForCurrentView();
     }
 
-    private void SetFileSort(bool isLocal, string? sortBy, bool? descending)
+    private void SetFileSort(bool isLocal, string? sortBy = null, bool? descending = null)
     {
         if (isLocal)
         {
@@ -483,6 +483,38 @@ public partial class MainWindow : Window
         if (value < 1024L * 1024L) return $"{value / 1024d:0.0} KB";
         if (value < 1024L * 1024L * 1024L) return $"{value / 1024d / 1024d:0.0} MB";
         return $"{value / 1024d / 1024d / 1024d:0.0} GB";
+    }
+
+    /// <summary>
+    /// One selected entry shows its details, several show their count and total file size, and
+    /// none shows the current folder.
+    /// </summary>
+    private void ShowFileProperties(bool isLocal)
+    {
+        if (!isLocal && _session is null)
+        {
+            ShowNeedConnection();
+            return;
+        }
+
+        List<FileEntryData> selected = (isLocal ? LocalFilesList : RemoteFilesList).SelectedItems.Cast<FileEntryData>().ToList();
+        string text;
+        if (selected.Count == 1)
+        {
+            FileEntryData entry = selected[0];
+            text = $"{L("Name")}: {entry.Name}\n{L("Type")}: {entry.DisplayType}\n{entry.FullPath}";
+            if (!entry.IsDirectory) text += $"\n{L("Size")}: {FormatFileSize(entry.Size)}";
+            text += $"\n{L("Modified")}: {entry.LastWriteTimeUtc.ToLocalTime():g}";
+        }
+        else if (selected.Count > 1)
+        {
+            text = $"{L("Items")}: {selected.Count:N0}\n{L("Size")}: {FormatFileSize(selected.Where(x => !x.IsDirectory).Sum(x => x.Size))}";
+        }
+        else
+        {
+            text = $"{(isLocal ? _localPath : _remotePath)}\n{L("Items")}: {(isLocal ? _localFiles : _remoteFiles).Count:N0}";
+        }
+        ShowInfoDialog(text, L("Properties"), "i");
     }
     private void FileList_PreviewMouseRightButtonDown(object sender, MouseButtonEventArgs e)
     {

@@ -194,6 +194,12 @@ public partial class MainWindow : Window
         UpdateDirectIpLabel();
     }
 
+    private static void SetConnectionOptionButton(WpfButton button, bool selected, Brush active, Brush activeText, Brush inactiveText)
+    {
+        button.Background = selected ? active : Brushes.Transparent;
+        button.Foreground = selected ? activeText : inactiveText;
+    }
+
     private void DirectIpPortButton_Click(object sender, RoutedEventArgs e) => SetDirectIpEditorMode(DirectIpEditorMode.Port);
 
     private void SetDirectIpVersion(bool useIpv6) => SetDirectIpEditorMode(useIpv6 ? DirectIpEditorMode.Ipv6 : DirectIpEditorMode.Ipv4);
@@ -400,7 +406,7 @@ public partial class MainWindow : Window
     {
         PeerDevice? peer = ResolveConnectionTarget(true);
         if (peer == null) return;
-        await ConnectWithModeAsync(peer, "request");
+        await ConnectWithModeAsync(peer, "approval", "");
     }
 
     private async void PasswordConnectButton_Click(object sender, RoutedEventArgs e)

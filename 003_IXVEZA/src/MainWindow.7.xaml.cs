@@ -153,7 +153,7 @@ public partial class MainWindow : Window
         CurrentVersionLabelText.Text = L("CurrentVersion");
         CurrentVersionValueText.Text = _updateService.CurrentVersion;
         UpdateCheckButtonText.Text = L("CheckForUpdates");
-        if (string.IsNullOrWhiteSpace(string.Empty))
+        if (string.IsNullOrWhiteSpace(IxvezaBuildInfo.UpdateRepository))
         {
             UpdateStatusText.Text = L("UpdateNotConfigured");
         }
@@ -373,7 +373,7 @@ public partial class MainWindow : Window
             UpdateCheckResult result = await _updateService.CheckAsync();
             switch (result.State)
             {
-                case UpdateCheckState.NoManifest:
+                case UpdateCheckState.Disabled:
                     UpdateStatusText.Text = L("UpdateNotConfigured");
                     if (isManual)
                     {
@@ -389,9 +389,9 @@ public partial class MainWindow : Window
                     }
                     break;
 
-                // The install prompt appears for automatic checks too. An UpdateAvailable result
+                // The install prompt appears for automatic checks too. An Available result
                 // with no manifest falls through to the failure branch.
-                case UpdateCheckState.UpdateAvailable when result.Manifest is not null:
+                case UpdateCheckState.Available when result.Manifest is not null:
                     UpdateStatusText.Text = L("UpdateAvailable", result.Manifest.Version);
                     bool shouldInstall = ModernDialogWindow.ShowConfirm(
                         this,

@@ -14,8 +14,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using System.Windows.Threading;
-using IXVEZA.Core;
-using IXVEZA.Capture;
 using IXVEZA.Services;
 using IXVEZA.Remote;
 using WinForms = System.Windows.Forms;
@@ -415,8 +413,7 @@ public partial class MainWindow
             L("PermanentPasswordDeleteConfirm"),
             L("Delete"),
             L("Cancel"),
-            "⚠",
-            destructive: false);
+            "⚠");
     }
 
     /// <summary>

@@ -19,7 +19,7 @@ public partial class MainWindow
 {
     private void ShowTrayMinimizeNotificationIfNeeded()
     {
-        if (!_settings.ShowTrayMinimizeNotification || _trayIcon is null)
+        if (!_settings.ShowTrayMinimizeNotification || _settings.TrayMinimizeNotificationShown || _trayIcon is null)
         {
             return;
         }
@@ -30,6 +30,8 @@ public partial class MainWindow
             _trayIcon.BalloonTipText  = L("TrayMinimizeNotificationBody");
             _trayIcon.BalloonTipIcon  = System.Windows.Forms.ToolTipIcon.Info;
             _trayIcon.ShowBalloonTip(5000);
+            _settings.TrayMinimizeNotificationShown = true;
+            SettingsService.Save(_settings);
         }
         catch
         {
@@ -132,8 +134,7 @@ public partial class MainWindow
                 : "Close IXVEZA Basic?\n\nActive remote sessions will end. The separately installed Management Agent may continue previously approved monitoring.",
             isTurkish ? "Çıkış Yap" : "Exit",
             isTurkish ? "Vazgeç" : "Cancel",
-            "⏻",
-            destructive: false);
+            "⏻");
 
         if (confirmed)
         {

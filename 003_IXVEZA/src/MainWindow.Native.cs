@@ -3,7 +3,6 @@ using System.IO;
 using System.Text.Json;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Shapes;
 using FormsApplication = System.Windows.Forms.Application;
 using FormsButton = System.Windows.Forms.Button;
 using FormsButtonStyle = System.Windows.Forms.FlatStyle;

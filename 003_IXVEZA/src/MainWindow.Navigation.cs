@@ -158,7 +158,7 @@ public partial class MainWindow
         // Unknown page names hide every page above and highlight the session button.
         var activeNav = page switch
         {
-            "files" => SessionNavButton,
+            "files" => FilesNavButton,
             "quickhelp" => QuickHelpNavButton,
             "settings" => SettingsNavButton,
             "support" => SupportNavButton,

@@ -19,11 +19,13 @@ namespace IXVEZA;
 public partial class MainWindow
 {
     /// <summary>
-    /// WM_NCHITTEST results: HTCLIENT keeps normal input, HTCAPTION makes the point drag the
-    /// window.
+    /// Records which files a remote clipboard copy placed on this computer. Logging never throws.
     /// </summary>
-    private const int HtClient = 1;
-    private const int HtCaption = 2;
+    private static void AppendClipboardReceiveLog(IReadOnlyList<string> paths)
+    {
+        var logPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "IXVEZA", "diagnostics", "clipboard-receive.log");
+        LogFileService.AppendLine(logPath, $"{DateTimeOffset.Now:yyyy-MM-dd HH:mm:ss.fff zzz} | files={paths.Count} | {string.Join(" ; ", paths.Select(SafeTrace))}");
+    }
 
     private void QueueNetworkPathReevaluation()
     {
@@ -400,7 +402,7 @@ private static async Task SetClipboardWithRetryAsync(Action setClipboard)
                     var directPassword = password;
                     // Explicit-address connections never consult signaling.
                     var allowSignaling = !_useDirectIpConnection;
-                    result = await direct.ConnectAsync(directIp, directPort, directId, directMode, directPassword, cancellationToken: CancellationToken.None, allowSignalingDiscovery: allowSignaling, recoveryToken: "", directTimeoutMs: 5000, p2pSessionToken: "", p2pSessionCode: "");
+                    result = await direct.ConnectAsync(directIp, directPort, directId, directMode, directPassword, cancellationToken: CancellationToken.None, classifyDirectFailure: allowSignaling, recoveryToken: "", tcpTimeoutMilliseconds: 5000);
                 }
                 catch (Exception ex)
                 {
