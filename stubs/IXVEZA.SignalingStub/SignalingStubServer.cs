@@ -78,8 +78,8 @@ public sealed class SignalingStubServer : IAsyncDisposable
 
     public async ValueTask DisposeAsync()
     {
-        Relay.Dispose();
         await _app.StopAsync();
         await _app.DisposeAsync();
+        Relay.Dispose();
     }
 }
