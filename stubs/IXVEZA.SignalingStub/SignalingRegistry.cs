@@ -124,6 +124,8 @@ public sealed class SignalingRegistry
             device.LastSeen = DateTimeOffset.UtcNow;
             var events = device.Events.ToArray();
             device.Events.Clear();
+            // One signal per event was given; all of them are answered now.
+            while (device.EventSignal.Wait(0)) { }
             return Results.Json(new { events });
         }
     }
