@@ -18,9 +18,10 @@ internal static class TestEnvironment
     [ModuleInitializer]
     internal static void Initialize()
     {
-        Directory.CreateDirectory(Home);
+        // GetFolderPath answers "" for a folder that does not exist, so the data folder is made first.
+        string data = Directory.CreateDirectory(Path.Combine(Home, ".local", "share")).FullName;
         Environment.SetEnvironmentVariable("HOME", Home);
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Home, ".local", "share"));
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, ".config"));
     }
 }

@@ -12,8 +12,9 @@ namespace IXVEZA.Tests.Networking;
 /// <summary>Direct connections between two ConnectionHosts on 127.0.0.1.</summary>
 public sealed class ConnectionHostTests : IAsyncLifetime
 {
-    private const string HostId = "111222333";
-    private const string RequesterId = "444555666";
+    // Fresh IDs for each test, so that no pin from another test applies.
+    private readonly string _hostId = Random.Shared.Next(100_000_000, 1_000_000_000).ToString();
+    private readonly string _requesterId = Random.Shared.Next(100_000_000, 1_000_000_000).ToString();
     private const string Password = "correct horse";
 
     private readonly int _port = FreePort();
@@ -24,14 +25,14 @@ public sealed class ConnectionHostTests : IAsyncLifetime
     public Task InitializeAsync()
     {
         var credential = PasswordAuthService.CreateCredential("temporary", Password, 1000);
-        _host = new ConnectionHost(_port, HostId, "host", () => [credential]);
+        _host = new ConnectionHost(_port, _hostId, "host", () => [credential]);
         _host.SessionAccepted += session =>
         {
             lock (_accepted) _accepted.Add(session);
             return Task.CompletedTask;
         };
         _host.Start();
-        _requester = new ConnectionHost(FreePort(), RequesterId, "requester", () => []);
+        _requester = new ConnectionHost(FreePort(), _requesterId, "requester", () => []);
         return Task.CompletedTask;
     }
 
@@ -52,7 +53,7 @@ public sealed class ConnectionHostTests : IAsyncLifetime
     }
 
     private Task<ConnectResult> ConnectAsync(string authMode, string password, string recoveryToken = "")
-        => _requester.ConnectAsync("127.0.0.1", _port, HostId, authMode, password, recoveryToken: recoveryToken);
+        => _requester.ConnectAsync("127.0.0.1", _port, _hostId, authMode, password, recoveryToken: recoveryToken);
 
     private async Task<RemoteSession> AcceptedSessionAsync()
     {
@@ -73,10 +74,10 @@ public sealed class ConnectionHostTests : IAsyncLifetime
 
         var result = await ConnectAsync("password", Password);
         Assert.Equal("connected", result.Status);
-        Assert.Equal(HostId, result.RemoteDeviceId);
+        Assert.Equal(_hostId, result.RemoteDeviceId);
         Assert.NotNull(result.Session);
         var controlled = await AcceptedSessionAsync();
-        Assert.Equal(RequesterId, controlled.RemoteDeviceId);
+        Assert.Equal(_requesterId, controlled.RemoteDeviceId);
         await result.Session!.DisposeAsync();
     }
 
@@ -95,7 +96,7 @@ public sealed class ConnectionHostTests : IAsyncLifetime
         answer = true;
         var accepted = await ConnectAsync("approval", "");
         Assert.Equal("connected", accepted.Status);
-        Assert.Equal(new[] { RequesterId, RequesterId }, asked);
+        Assert.Equal(new[] { _requesterId, _requesterId }, asked);
         await accepted.Session!.DisposeAsync();
     }
 
@@ -104,7 +105,7 @@ public sealed class ConnectionHostTests : IAsyncLifetime
     {
         string issued = "";
         _host.ConnectionRequested += _ => Task.FromResult(true);
-        _host.RecoveryRequested += (deviceId, token) => Task.FromResult(deviceId == RequesterId && token == issued);
+        _host.RecoveryRequested += (deviceId, token) => Task.FromResult(deviceId == _requesterId && token == issued);
 
         var first = await ConnectAsync("approval", "");
         issued = first.Session!.RecoveryToken;
@@ -121,18 +122,9 @@ public sealed class ConnectionHostTests : IAsyncLifetime
     public async Task ChangedPeerCertificateIsRefused()
     {
         using var key = RSA.Create(2048);
-        using var other = new CertificateRequest("CN=IXVEZA-" + HostId, key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1)
+        using var other = new CertificateRequest("CN=IXVEZA-" + _hostId, key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1)
             .CreateSelfSigned(DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddDays(1));
-        TlsSecurityService.TrustPeer(HostId, other);
-        try
-        {
-            var result = await ConnectAsync("password", Password);
-            Assert.Equal("certificate_changed", result.Status);
-        }
-        finally
-        {
-            // The test profile is shared: pin the real certificate again for the other tests.
-            TlsSecurityService.TrustPeer(HostId, TlsSecurityService.GetOrCreateDeviceCertificate(HostId));
-        }
+        TlsSecurityService.TrustPeer(_hostId, other);
+        Assert.Equal("certificate_changed", (await ConnectAsync("password", Password)).Status);
     }
 }
