@@ -60,9 +60,9 @@ public sealed class TimedPerformanceValue(double ms)
 /// </summary>
 public sealed class PerformancePeerSample
 {
-    [Obsolete("Measured by the controlled side; the viewer's own round trip is preferred.")]
+    [Obsolete]
     public double? RttMs { get; set; }
-    [Obsolete("Measured by the controlled side; the viewer's own round trip is preferred.")]
+    [Obsolete]
     public double? DeliveryAckMs { get; set; }
     public double? UzscCaptureEncodeMs { get; set; }
     public double? H264CaptureEncodeMs { get; set; }
