@@ -165,7 +165,9 @@ public sealed class StubRelay : IDisposable
     private static X509Certificate2 CreateCertificate()
     {
         using var key = ECDsa.Create(ECCurve.NamedCurves.nistP256);
-        var request = new CertificateRequest("CN=localhost", key, HashAlgorithmName.SHA256);
+        // A subject of its own, so that certificates of several runs trusted side by side never
+        // stand for each other as issuers.
+        var request = new CertificateRequest("CN=localhost, OU=" + Guid.NewGuid().ToString("N"), key, HashAlgorithmName.SHA256);
         var names = new SubjectAlternativeNameBuilder();
         names.AddDnsName("localhost");
         names.AddIpAddress(IPAddress.Loopback);

@@ -48,15 +48,25 @@ public sealed class SignalingClientTests : IAsyncLifetime
 
     /// <summary>
     /// The stand-in's certificate is self-signed; the clients check it as any TLS client does, so
-    /// it is trusted for the test's user.
+    /// it is trusted for the test's user. Chain building rereads that store at most once a second,
+    /// hence the wait until it does.
     /// </summary>
     private async Task<SignalingStubServer> StartStubAsync(bool apiHttps)
     {
         var stub = await SignalingStubServer.StartAsync(apiHttps: apiHttps);
         _stubs.Add(stub);
-        using var store = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
-        store.Open(OpenFlags.ReadWrite);
-        store.Add(stub.Relay.Certificate);
+        using (var store = new X509Store(StoreName.Root, StoreLocation.CurrentUser))
+        {
+            store.Open(OpenFlags.ReadWrite);
+            store.Add(stub.Relay.Certificate);
+        }
+        for (var attempt = 0; attempt < 50; attempt++)
+        {
+            using var chain = new X509Chain();
+            chain.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
+            if (chain.Build(stub.Relay.Certificate)) break;
+            await Task.Delay(100);
+        }
         return stub;
     }
 
