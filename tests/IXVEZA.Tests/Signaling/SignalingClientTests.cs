@@ -1,6 +1,7 @@
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using IXVEZA.Networking;
+using IXVEZA.Remote;
 using IXVEZA.Services;
 using IXVEZA.SignalingStub;
 using Xunit;
@@ -150,6 +151,39 @@ public sealed class SignalingClientTests : IAsyncLifetime
             controlledTunnel.Stream.Dispose();
             controlledTunnel.Client.Dispose();
         }
+    }
+
+    [Fact]
+    public async Task ConnectByIdBringsASessionUpThroughTheRelay()
+    {
+        var controller = await RegisterAsync("controller");
+        var controlled = await RegisterAsync("controlled");
+        var controlledId = controlled.Identity!.DeviceId;
+        var ticket = await controller.RequestConnectionAsync(controlledId);
+        var decisionTask = controller.WaitForDecisionAsync(ticket.RequestId, TimeSpan.FromSeconds(10));
+        var relay = (await controlled.RespondToConnectionAsync(ticket.RequestId, true)).Relay!;
+        var assigned = (await decisionTask).Relay!;
+
+        var credential = PasswordAuthService.CreateCredential("temporary", "relay pass", 1000);
+        await using var host = new ConnectionHost(0, controlledId, "controlled", () => [credential]);
+        await using var requester = new ConnectionHost(0, controller.Identity!.DeviceId, "controller", () => []);
+        var accepted = new TaskCompletionSource<RemoteSession>(TaskCreationOptions.RunContinuationsAsynchronously);
+        host.SessionAccepted += session =>
+        {
+            accepted.TrySetResult(session);
+            return Task.CompletedTask;
+        };
+        var hostSide = host.AcceptRelaySessionAsync(relay.Host, relay.Port, relay.Token, relay.Protocol);
+        var result = await requester.ConnectViaRelayAsync(assigned.Host, assigned.Port, assigned.Token, assigned.Protocol,
+            controlledId, "password", "relay pass");
+
+        Assert.Equal("connected", result.Status);
+        Assert.Equal("relay", result.Session!.TransportKind);
+        var controlledSession = await accepted.Task.WaitAsync(TimeSpan.FromSeconds(10));
+        Assert.Equal(controller.Identity.DeviceId, controlledSession.RemoteDeviceId);
+        await hostSide;
+        await result.Session.DisposeAsync();
+        await controlledSession.DisposeAsync();
     }
 
     [Fact]
