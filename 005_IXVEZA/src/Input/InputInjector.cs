@@ -109,12 +109,8 @@ public static class InputInjector
     private static (int X, int Y) ToAbsolute(double x, double y, int monitor)
     {
         var desktop = System.Windows.Forms.SystemInformation.VirtualScreen;
-        var monitors = ScreenCaptureService.GetMonitors();
-        double left = desktop.Left, top = desktop.Top, width = desktop.Width, height = desktop.Height;
-        if (monitor >= 0 && monitor < monitors.Count)
-        {
-            (left, top, width, height) = (monitors[monitor].Left, monitors[monitor].Top, monitors[monitor].Width, monitors[monitor].Height);
-        }
+        var bounds = ScreenCaptureService.GetCaptureBounds(monitor);
+        double left = bounds.Left, top = bounds.Top, width = bounds.Width, height = bounds.Height;
         double px = left + Math.Clamp(x, 0, 1) * Math.Max(0, width - 1);
         double py = top + Math.Clamp(y, 0, 1) * Math.Max(0, height - 1);
         int ax = (int)Math.Round((px - desktop.Left) * 65535.0 / Math.Max(1, desktop.Width - 1));
