@@ -18,8 +18,10 @@ internal static class TestEnvironment
     [ModuleInitializer]
     internal static void Initialize()
     {
-        // GetFolderPath answers "" for a folder that does not exist, so the data folder is made first.
+        // GetFolderPath answers "" for a folder that does not exist, so the data folder is made first,
+        // with the app's own folder in it, which some tests clean up after themselves.
         string data = Directory.CreateDirectory(Path.Combine(Home, ".local", "share")).FullName;
+        Directory.CreateDirectory(Path.Combine(data, "IXVEZA"));
         Environment.SetEnvironmentVariable("HOME", Home);
         Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, ".config"));
