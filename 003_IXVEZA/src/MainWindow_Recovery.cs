@@ -465,17 +465,14 @@ private static async Task SetClipboardWithRetryAsync(Action setClipboard)
                 {
                     throw new SignalingApiException("Signaling service is not initialized.", "signaling_not_initialized");
                 }
-                // Registers lazily; the returned ID is persisted and shown before the background
-                // loops start.
+                // Registers lazily; the returned ID is persisted, shown and bound to the listener
+                // before the background loops start.
                 if (_signaling.Identity == null)
                 {
                     var identity = await _signaling.InitializeAsync();
                     if (identity != null)
                     {
-                        _deviceId = DigitsOnly(identity.DeviceId);
-                        DeviceIdentity.SaveId(_deviceId);
-                        MyDeviceIdText.Text = DeviceIdentity.Pretty(_deviceId);
-                        UpdateDeviceIdParts();
+                        await ApplyRecoveredSignalingIdentityAsync(identity);
                         _signaling.StartBackgroundLoops();
                     }
                 }
