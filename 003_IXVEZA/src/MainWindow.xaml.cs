@@ -185,9 +185,6 @@ public partial class MainWindow : Window
     [DllImport("user32.dll", SetLastError = true)]
     private static extern bool GetWindowRect(IntPtr hWnd, out NativeRect lpRect);
 
-    [StructLayout(LayoutKind.Sequential)]
-    private struct NativeRect { public int Left; public int Top; public int Right; public int Bottom; }
-
     /// <summary>
     /// Returns 0 for an invalid window handle. It does not set a last error, so there is no
     /// SetLastError here.

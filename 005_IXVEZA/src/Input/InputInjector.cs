@@ -38,15 +38,6 @@ public static class InputInjector
         Send(MouseInput(0, 0, 0, ButtonFlag(button, down)));
     }
 
-    /// <summary>Moves to the position and presses or releases the button there, in one SendInput call.</summary>
-    public static void MouseButtonAt(double x, double y, string button, bool down, int monitor)
-    {
-        var (dx, dy) = ToAbsolute(x, y, monitor);
-        Send(
-            MouseInput(dx, dy, 0, MouseEventMove | MouseEventAbsolute | MouseEventVirtualDesk),
-            MouseInput(0, 0, 0, ButtonFlag(button, down)));
-    }
-
     public static void MouseWheel(int delta)
     {
         Send(MouseInput(0, 0, unchecked((uint)delta), MouseEventWheel));
