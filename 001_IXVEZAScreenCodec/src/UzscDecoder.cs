@@ -49,20 +49,23 @@ public sealed class UzscDecoder
         // width × height is at most 67,108,864 here, so the checked byte count (at most
         // 268,435,456) cannot overflow.
         UzscEncoder.ValidateImage(checked(width * height * 4), width, height);
-        // A keyframe replaces the reference with a zeroed frame, so no earlier pixels survive it.
+        // A keyframe decodes onto a zeroed frame, so no earlier pixels survive it.
+        byte[] frame;
         if (keyFrame)
         {
             if (reference != uint.MaxValue)
             {
                 throw new InvalidDataException("Invalid UZSC keyframe reference.");
             }
-            _frame = new byte[checked(width * height * 4)];
-            _width = width;
-            _height = height;
+            frame = new byte[checked(width * height * 4)];
         }
         else if (_frame is null || width != _width || height != _height || reference != _sequence)
         {
             throw new InvalidDataException("UZSC delta is missing its reference frame.");
+        }
+        else
+        {
+            frame = _frame.ToArray();
         }
         int tilesX = (width + UzscEncoder.TileSize - 1) / UzscEncoder.TileSize;
         int tilesY = (height + UzscEncoder.TileSize - 1) / UzscEncoder.TileSize;
@@ -103,7 +106,7 @@ public sealed class UzscDecoder
             }
             coverage[coverageIndex] = true;
             byte[] tile = DecodeTile(mode, packet.Slice(offset, length), w, h);
-            CopyIntoFrame(tile, _frame, width, x, y, w, h);
+            CopyIntoFrame(tile, frame, width, x, y, w, h);
             offset += length;
         }
         if (offset != packet.Length)
@@ -117,6 +120,9 @@ public sealed class UzscDecoder
         }
         // The sequence advances only once the whole packet is accepted; a rejected packet keeps
         // the previous sequence as the reference.
+        _frame = frame;
+        _width = width;
+        _height = height;
         _sequence = sequence;
         // Returns a copy so callers cannot alter the reference frame.
         return new DecodedFrame(width, height, sequence, _frame.ToArray());

@@ -67,5 +67,17 @@ public sealed class UzscCodecTests
         Assert.Throws<InvalidDataException>(() => new UzscDecoder().DecodeFrame(delta));
         byte[] truncated = key[..^1];
         Assert.Throws<InvalidDataException>(() => new UzscDecoder().DecodeFrame(truncated));
+
+        // A rejected keyframe leaves the reference untouched, so the next delta still decodes.
+        var decoder = new UzscDecoder();
+        decoder.DecodeFrame(key);
+        byte[] otherKey = new UzscEncoder().EncodeFrame(MakeFrame(0xFF0000FFu), Width, Height);
+        // The first two tiles decode before the third record's unknown mode rejects the packet.
+        int third = 34;
+        for (int i = 0; i < 2; i++)
+            third += 18 + BinaryPrimitives.ReadInt32LittleEndian(otherKey.AsSpan(third + 14, 4));
+        otherKey[third + 12] = 9;
+        Assert.Throws<InvalidDataException>(() => decoder.DecodeFrame(otherKey));
+        Assert.Equal(MakeFrame(0xFF00FF00u), decoder.DecodeFrame(delta).Bgra32);
     }
 }
