@@ -240,7 +240,7 @@ public static unsafe class Graphics_Direct3D12_ID3D12Device_Extensions
                 // returned pointer hands the struct back by value before the local goes out of
                 // scope.
                 D3D12_RESOURCE_ALLOCATION_INFO __result = default;
-                return *@this.GetResourceAllocationInfo_StructReturn(&__result, (uint)pResourceDescs.Length, numResourceDescs, pResourceDescs2);
+                return *@this.GetResourceAllocationInfo_StructReturn(&__result, numResourceDescs, (uint)pResourceDescs.Length, pResourceDescs2);
             }
         }
     }
