@@ -72,12 +72,12 @@ namespace Windows.Win32;
                 // The wrapper is allocated before the native call. Once the raw handle arrives,
                 // wrapping it cannot fail on allocation. Until then it holds 0, which
                 // SafeFileHandle treats as invalid.
-                pSharedHandle = new global::Microsoft.Win32.SafeHandles.SafeFileHandle((nint)0, true);
+                pSharedHandle = new global::Microsoft.Win32.SafeHandles.SafeFileHandle((nint)0, false);
                 global::Windows.Win32.Foundation.HANDLE __pSharedHandle_native;
                 // The native call writes the raw handle into this local, not into the wrapper.
                 @this.GetSharedHandle(&__pSharedHandle_native);
                 // InitHandle stores the raw value in the wrapper. Because the wrapper was created
-                // as owning, disposing it closes that handle.
+                // as not owning, disposing it does not close that handle.
                 global::System.Runtime.InteropServices.Marshal.InitHandle(pSharedHandle, (nint)__pSharedHandle_native);
             }
 
