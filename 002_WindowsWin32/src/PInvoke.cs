@@ -1640,7 +1640,7 @@ namespace Windows.Win32 {
 		[DllImport("MFPLAT", ExactSpelling = true)]
 		[DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
 		[global::System.Runtime.Versioning.SupportedOSPlatform("windows6.0.6000")]
-		public static extern global::Windows.Win32.Foundation.HRESULT MFCreateAMMediaTypeFromMFMediaType(global::Windows.Win32.Media.MediaFoundation.IMFMediaType pMFType, global::System.Guid guidFormatBlockType, ref global::Windows.Win32.Media.MediaFoundation.AM_MEDIA_TYPE ppAMType);
+		public static extern unsafe global::Windows.Win32.Foundation.HRESULT MFCreateAMMediaTypeFromMFMediaType(global::Windows.Win32.Media.MediaFoundation.IMFMediaType pMFType, global::System.Guid guidFormatBlockType, global::Windows.Win32.Media.MediaFoundation.AM_MEDIA_TYPE** ppAMType);
 
 		/// <summary>
 		/// Returns TRUE when every attribute in the partial type matches the full type.
