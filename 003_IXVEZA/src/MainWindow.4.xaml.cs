@@ -471,7 +471,7 @@ public partial class MainWindow : Window
             return;
         }
 
-        await _session.RequestRemoteListAsync(_remotePath ?? "");
+        try { await _session.RequestRemoteListAsync(_remotePath ?? ""); } catch { }
     }
 
     private static string FormatFileSize(long value)
@@ -568,7 +568,7 @@ public partial class MainWindow : Window
         // the user is told to wait instead of sending to an unknown folder.
         if (string.IsNullOrWhiteSpace(targetRemoteDirectory))
         {
-            await _session.RequestRemoteListAsync("");
+            try { await _session.RequestRemoteListAsync(""); } catch { }
             ShowInfoDialog(L("RemoteFolderLoading"), "IXVEZA", "i");
             return;
         }

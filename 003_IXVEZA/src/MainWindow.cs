@@ -591,7 +591,7 @@ public partial class MainWindow : Window
         if (_session == null) return;
         if (RemoteFilesList.SelectedItem is FileEntryData item && item.IsDirectory)
         {
-            await _session.RequestRemoteListAsync(item.FullPath);
+            try { await _session.RequestRemoteListAsync(item.FullPath); } catch { }
         }
     }
 
@@ -607,7 +607,7 @@ public partial class MainWindow : Window
         // An empty parent path means the remote listing is already at its top.
         if (_session != null && !string.IsNullOrWhiteSpace(_remoteParentPath))
         {
-            await _session.RequestRemoteListAsync(_remoteParentPath);
+            try { await _session.RequestRemoteListAsync(_remoteParentPath); } catch { }
         }
     }
 
