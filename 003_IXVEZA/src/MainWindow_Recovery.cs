@@ -435,8 +435,8 @@ private static async Task SetClipboardWithRetryAsync(Action setClipboard)
                 }
             }
 
-            // A direct exception in ID mode ends the attempt here, before IPv6 or relay are tried.
-            if (directFailure != null)
+            // A direct exception in ID mode falls through to the IPv6 and relay attempts below.
+            if (directFailure != null && !idMode)
             {
                 throw directFailure;
             }
