@@ -29,7 +29,7 @@ public sealed class DiskTrendTests
             Assert.Equal("insufficient", DiskTrendMonitor.GetTrend("new:\\", 500, 300).Status);
             Assert.Equal("stable", DiskTrendMonitor.GetTrend("FLAT:\\", 500, 200).Status);
             var filling = DiskTrendMonitor.GetTrend("FILLING:\\", 500, 100);
-            Assert.Equal(("warning", 4.0, 5), (filling.Status, filling.DailyLossGb, filling.SampleCount));
+            Assert.Equal(("warning", 4.0, 6.2, 5), (filling.Status, filling.DailyLossGb, filling.DaysToCritical, filling.SampleCount));
         }
         finally
         {

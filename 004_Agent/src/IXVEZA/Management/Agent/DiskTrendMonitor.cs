@@ -122,10 +122,10 @@ internal sealed class DiskTrendMonitor : BackgroundService
             return new(
                 willWarn ? "warning" : "stable",
                 willWarn
-                    ? $"Boş alan yaklaşık {dailyLoss:0.#} GB/gün azalıyor; kritik eşiğe tahminen {daysToWarning:0.#} gün kaldı."
+                    ? $"Boş alan yaklaşık {dailyLoss:0.#} GB/gün azalıyor; kritik eşiğe tahminen {daysToCritical:0.#} gün kaldı."
                     : $"Boş alan yaklaşık {dailyLoss:0.#} GB/gün azalıyor; kısa vadeli kritik eşik öngörülmüyor.",
                 Math.Round(dailyLoss, 2),
-                Math.Round(daysToWarning, 1),
+                Math.Round(daysToCritical, 1),
                 Math.Round(Math.Max(0, freeGb - 7 * dailyLoss), 1),
                 measurements.Length,
                 Math.Round(hours, 1));
