@@ -189,6 +189,8 @@ public static class ClipboardPackageService
         {
             var safe = SanitizeEntryName(rawName);
             var candidate = Path.GetFullPath(Path.Combine(stagingRoot, safe));
+            if (!candidate.StartsWith(fullRoot, StringComparison.OrdinalIgnoreCase))
+                continue;
             if (File.Exists(candidate) || Directory.Exists(candidate))
                 roots.Add(candidate);
         }
