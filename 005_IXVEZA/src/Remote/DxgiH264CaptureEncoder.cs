@@ -19,6 +19,7 @@ public sealed class DxgiH264CaptureEncoder : IDisposable
     /// Storing it therefore forces the next EnsureInitialized to rebuild the capture.
     /// </summary>
     private int _monitorIndex = int.MinValue;
+    private int _requestedMonitorIndex = int.MinValue;
     private byte[]? _captureBuffer;
     private byte[]? _encodedBuffer;
     private int _sourceWidth, _sourceHeight, _targetWidth, _targetHeight, _fps, _pacingFps;
@@ -85,7 +86,7 @@ public sealed class DxgiH264CaptureEncoder : IDisposable
         // three path flags match the previous call. Any difference tears down both capture and
         // encoder below.
         var captureRetained = (_capture is not null || _gdiCapture) &&
-            _monitorIndex == monitorIndex &&
+            (_monitorIndex == monitorIndex || _monitorIndex == 0 && _requestedMonitorIndex == monitorIndex) &&
             _forceGdi == forceGdi &&
             _forceNativeDxgi == forceNativeDxgi &&
             _preferNativeDxgi == preferNativeDxgi;
@@ -95,6 +96,7 @@ public sealed class DxgiH264CaptureEncoder : IDisposable
             DisposeObjects();
             var monitors = ScreenCaptureService.GetMonitors();
             if (monitors.Count == 0) return false;
+            _requestedMonitorIndex = monitorIndex;
             // An index past the end of the monitor list falls back to the first monitor.
             if (monitorIndex < 0 || monitorIndex >= monitors.Count) monitorIndex = 0;
             var monitor = monitors[monitorIndex];
