@@ -388,7 +388,8 @@ public sealed partial class RemoteSession : IAsyncDisposable
                                 .TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
                             // Copying a folder into its own subtree is refused. For example, Docs
                             // into Docs\Sub would keep finding its own new copy while enumerating.
-                            if (destinationFull.StartsWith(sourceFull + Path.DirectorySeparatorChar,
+                            if (string.Equals(destinationFull, sourceFull, StringComparison.OrdinalIgnoreCase)
+                                || destinationFull.StartsWith(sourceFull + Path.DirectorySeparatorChar,
                                                            StringComparison.OrdinalIgnoreCase))
                                 throw new IOException("Bir klasör kendi alt klasörüne kopyalanamaz.");
 
@@ -585,7 +586,7 @@ public sealed partial class RemoteSession : IAsyncDisposable
             // GetFileName drops any directory part of the viewer-supplied name, so "..\x" becomes
             // "x" inside the target directory.
             string safeName = Path.GetFileName(data.FileName);
-            if (string.IsNullOrWhiteSpace(safeName))
+            if (string.IsNullOrWhiteSpace(safeName?.TrimEnd('.', ' ')))
                 safeName = data.IsDirectory ? "IXVEZA Klasoru" : "IXVEZA Dosyasi";
 
             string conflictBehavior = NormalizeConflictBehavior(data.ConflictBehavior);
@@ -684,7 +685,7 @@ public sealed partial class RemoteSession : IAsyncDisposable
 
             Directory.CreateDirectory(targetRoot);
             string safeName = System.IO.Path.GetFileName(data.FileName);
-            if (string.IsNullOrWhiteSpace(safeName))
+            if (string.IsNullOrWhiteSpace(safeName?.TrimEnd('.', ' ')))
                 safeName = data.IsDirectory ? "IXVEZA Klasoru" : "IXVEZA Dosyasi";
             // A conflict rule stored with the pending request takes precedence over the one in the
             // start message.

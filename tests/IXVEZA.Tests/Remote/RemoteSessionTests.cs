@@ -98,6 +98,11 @@ public sealed class RemoteSessionTests : IAsyncLifetime
         Assert.True(Directory.Exists(Path.Combine(_work, "archive")));
         Assert.False(Directory.Exists(Path.Combine(_work, "notes")));
 
+        // A folder copied into itself is refused rather than copied into its own new copy.
+        string intoItself = "relative:" + Path.GetRelativePath(TestEnvironment.Home, renamed.FullPath!);
+        Assert.False((await _controller.CopyRemoteEntryAsync(renamed.FullPath!, intoItself)).Success);
+        Assert.False(Directory.Exists(Path.Combine(renamed.FullPath!, "archive")));
+
         // A folder outside the home folder is refused, and so is a rename that would leave it.
         var refused = Next<string>(h => _controller.FileTransferError += h);
         await _controller.RequestRemoteListAsync(Path.GetTempPath());
