@@ -369,8 +369,8 @@ public static class TlsSecurityService
     }
 
     /// <summary>
-    /// A missing, unreadable or malformed file yields an empty map, so every peer reads as
-    /// FirstSeen. The next TrustPeer then writes a file holding only its own entry.
+    /// A missing or malformed file yields an empty map, so every peer reads as FirstSeen. The
+    /// next TrustPeer then writes a file holding only its own entry. An unreadable file throws.
     /// </summary>
     private static Dictionary<string, string> LoadTrustedPeers()
     {
@@ -387,7 +387,7 @@ public static class TlsSecurityService
                 ? new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
                 : new Dictionary<string, string>(peers, StringComparer.OrdinalIgnoreCase);
         }
-        catch
+        catch (JsonException)
         {
             return new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         }
