@@ -40,13 +40,12 @@ public sealed class LocalizationServiceTests
     public void EveryKeyTheCodeAsksForIsInTheCatalog()
     {
         var root = new DirectoryInfo(AppContext.BaseDirectory);
-        while (root is not null && !Directory.Exists(Path.Combine(root.FullName, "005_IXVEZA")))
+        while (root is not null && !File.Exists(Path.Combine(root.FullName, "IXVEZA.sln")))
             root = root.Parent;
         Assert.NotNull(root);
         var english = CatalogStrings()["en"];
 
-        var used = new[] { "003_IXVEZA", "005_IXVEZA" }
-            .SelectMany(folder => Directory.EnumerateFiles(Path.Combine(root.FullName, folder, "src"), "*.cs", SearchOption.AllDirectories))
+        var used = Directory.EnumerateFiles(Path.Combine(root.FullName, "IXVEZA", "src"), "*.cs", SearchOption.AllDirectories)
             .SelectMany(file => Regex.Matches(File.ReadAllText(file), @"\b(?:L|T)\((?:[\w.]+, *)?""(\w+)""").Select(m => m.Groups[1].Value))
             .Distinct();
 

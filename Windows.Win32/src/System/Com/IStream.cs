@@ -5,12 +5,12 @@ using System.Runtime.Versioning;
 
 namespace Windows.Win32.System.Com;
 
-/// <summary>Creates objects of a class. 002 only passes it through to native calls, so no members are declared.</summary>
+/// <summary>Reads and writes data to a stream object. Windows.Win32 only passes it through to native calls, so no members are declared.</summary>
 [GeneratedCode("Microsoft.Windows.CsWin32", "0.3.275+02bc0c298e.RR")]
 [global::System.Runtime.InteropServices.ComImport()]
-[global::System.Runtime.InteropServices.Guid("00000001-0000-0000-C000-000000000046")]
+[global::System.Runtime.InteropServices.Guid("0000000C-0000-0000-C000-000000000046")]
 [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
 [SupportedOSPlatform("windows5.0")]
-public interface IClassFactory
+public interface IStream
 {
 }
