@@ -230,7 +230,7 @@ public static unsafe class Graphics_Direct3D12_ID3D12Device_Extensions
         }
     }
 
-    public static D3D12_RESOURCE_ALLOCATION_INFO GetResourceAllocationInfo(this ID3D12Device @this, uint numResourceDescs, global::System.ReadOnlySpan<D3D12_RESOURCE_DESC> pResourceDescs)
+    public static D3D12_RESOURCE_ALLOCATION_INFO GetResourceAllocationInfo(this ID3D12Device @this, uint visibleMask, global::System.ReadOnlySpan<D3D12_RESOURCE_DESC> pResourceDescs)
     {
         unsafe
         {
@@ -240,7 +240,7 @@ public static unsafe class Graphics_Direct3D12_ID3D12Device_Extensions
                 // returned pointer hands the struct back by value before the local goes out of
                 // scope.
                 D3D12_RESOURCE_ALLOCATION_INFO __result = default;
-                return *@this.GetResourceAllocationInfo_StructReturn(&__result, numResourceDescs, (uint)pResourceDescs.Length, pResourceDescs2);
+                return *@this.GetResourceAllocationInfo_StructReturn(&__result, visibleMask, (uint)pResourceDescs.Length, pResourceDescs2);
             }
         }
     }
