@@ -612,7 +612,7 @@ public static class Graphics_Direct3D11_ID3D11DeviceContext2_Extensions
     /// <inheritdoc cref="ID3D11DeviceContext2.OMGetBlendState" />
     public static unsafe void OMGetBlendState(this Windows.Win32.Graphics.Direct3D11.ID3D11DeviceContext2 @this, [Optional] Span<float> BlendFactor)
     {
-        fixed (float* ppBlendFactor = &BlendFactor.GetPinnableReference())
+        fixed (float* pBlendFactor = &BlendFactor.GetPinnableReference())
         {
             // BlendFactor must hold at least four floats, because the native call writes four into
             // it. An empty span throws before anything is written.
@@ -623,7 +623,7 @@ public static class Graphics_Direct3D11_ID3D11DeviceContext2_Extensions
 
             // The blend-state and sample-mask pointers are null, so only the four blend-factor
             // values are written back.
-            @this.OMGetBlendState((ID3D11BlendState_unmanaged**)null, ppBlendFactor, (uint*)null);
+            @this.OMGetBlendState((ID3D11BlendState_unmanaged**)null, pBlendFactor, (uint*)null);
         }
     }
 

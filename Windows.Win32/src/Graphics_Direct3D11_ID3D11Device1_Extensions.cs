@@ -165,7 +165,7 @@ public static class Graphics_Direct3D11_ID3D11Device1_Extensions
     {
         // Set by DangerousAddRef only once the reference is taken. The finally block checks it, so
         // a null handle, which throws before any add-ref, is never released.
-        var hResource_gen = false;
+        var hResourceAddRef = false;
         try
         {
             // The caller's out variable is pinned so the native call can write the resource
@@ -179,7 +179,7 @@ public static class Graphics_Direct3D11_ID3D11Device1_Extensions
                     {
                         // If DangerousAddRef throws, the flag stays false and the finally block
                         // skips the release.
-                        hResource.DangerousAddRef(ref hResource_gen);
+                        hResource.DangerousAddRef(ref hResourceAddRef);
                         __hResource_local = (global::Windows.Win32.Foundation.HANDLE)hResource.DangerousGetHandle();
                     }
                     else
@@ -193,7 +193,7 @@ public static class Graphics_Direct3D11_ID3D11Device1_Extensions
         }
         finally
         {
-            if (hResource_gen)
+            if (hResourceAddRef)
             {
                 hResource.DangerousRelease();
             }
@@ -207,7 +207,7 @@ public static class Graphics_Direct3D11_ID3D11Device1_Extensions
     [global::System.Runtime.CompilerServices.OverloadResolutionPriority(1)]
     public unsafe static void OpenSharedResource(this ID3D11Device1 @this, global::System.Runtime.InteropServices.SafeHandle hResource, in global::System.Guid ReturnedInterface)
     {
-        var hResource_gen = false;
+        var hResourceAddRef = false;
         try
         {
             fixed (global::System.Guid* ReturnedInterface_ = &ReturnedInterface)
@@ -215,7 +215,7 @@ public static class Graphics_Direct3D11_ID3D11Device1_Extensions
                 global::Windows.Win32.Foundation.HANDLE __hResource_local;
                 if (hResource is not null)
                 {
-                    hResource.DangerousAddRef(ref hResource_gen);
+                    hResource.DangerousAddRef(ref hResourceAddRef);
                     __hResource_local = (global::Windows.Win32.Foundation.HANDLE)hResource.DangerousGetHandle();
                 }
                 else
@@ -229,7 +229,7 @@ public static class Graphics_Direct3D11_ID3D11Device1_Extensions
         }
         finally
         {
-            if (hResource_gen)
+            if (hResourceAddRef)
             {
                 hResource.DangerousRelease();
             }
@@ -386,7 +386,7 @@ public static class Graphics_Direct3D11_ID3D11Device1_Extensions
     /// </summary>
     public unsafe static void OpenSharedResource1(this ID3D11Device1 @this, global::System.Runtime.InteropServices.SafeHandle hResource, in global::System.Guid returnedInterface, out object ppResource)
     {
-        var hResource_gen = false;
+        var hResourceAddRef = false;
         try
         {
             fixed (global::System.Guid* returnedInterface_ = &returnedInterface)
@@ -394,7 +394,7 @@ public static class Graphics_Direct3D11_ID3D11Device1_Extensions
                 global::Windows.Win32.Foundation.HANDLE __hResource_local;
                 if (hResource is not null)
                 {
-                    hResource.DangerousAddRef(ref hResource_gen);
+                    hResource.DangerousAddRef(ref hResourceAddRef);
                     __hResource_local = (global::Windows.Win32.Foundation.HANDLE)hResource.DangerousGetHandle();
                 }
                 else
@@ -407,7 +407,7 @@ public static class Graphics_Direct3D11_ID3D11Device1_Extensions
         }
         finally
         {
-            if (hResource_gen)
+            if (hResourceAddRef)
             {
                 hResource.DangerousRelease();
             }

@@ -15,11 +15,11 @@ public static class Graphics_Direct3D11_ID3D11DeviceContext3_Extensions
         {
             // The Guid is pinned because an in parameter may refer to a heap location that the
             // collector could move during the call.
-            fixed (global::System.Guid* pidLocal = &guid)
+            fixed (global::System.Guid* guidLocal = &guid)
             {
                 // pDataSize is both the capacity passed in and the size written back. It is not
                 // compared with the span, so the caller must keep it no larger than pData.Length.
-                @this.GetPrivateData(pidLocal, ref pDataSize, pDataLocal);
+                @this.GetPrivateData(guidLocal, ref pDataSize, pDataLocal);
             }
         }
     }
@@ -30,11 +30,11 @@ public static class Graphics_Direct3D11_ID3D11DeviceContext3_Extensions
     {
         fixed (byte* pDataLocal = &pData.GetPinnableReference())
         {
-            fixed (global::System.Guid* pidLocal = &guid)
+            fixed (global::System.Guid* guidLocal = &guid)
             {
                 // The size sent is the span length in bytes. An empty span sends size 0 with a
                 // null pointer.
-                @this.SetPrivateData(pidLocal, (uint)pData.Length, pDataLocal);
+                @this.SetPrivateData(guidLocal, (uint)pData.Length, pDataLocal);
             }
         }
     }
@@ -43,10 +43,10 @@ public static class Graphics_Direct3D11_ID3D11DeviceContext3_Extensions
     public static unsafe void SetPrivateDataInterface(this Windows.Win32.Graphics.Direct3D11.ID3D11DeviceContext3 @this, in global::System.Guid guid, [Optional] object pData)
     {
         // The Guid must stay pinned for the call, just as in the other private-data methods.
-        fixed (global::System.Guid* pidLocal = &guid)
+        fixed (global::System.Guid* guidLocal = &guid)
         {
             // pData may be null, and it is forwarded as it is.
-            @this.SetPrivateDataInterface(pidLocal, pData);
+            @this.SetPrivateDataInterface(guidLocal, pData);
         }
     }
 

@@ -294,9 +294,9 @@ public static partial class PInvoke
     [OverloadResolutionPriority(1)]
     public static unsafe HRESULT MFPutWaitingWorkItem(global::System.Runtime.InteropServices.SafeHandle hEvent, int Priority, IMFAsyncResult pResult, out ulong pKey)
     {
-        // hEvent_gen records whether DangerousAddRef actually took a reference, so the finally
+        // hEventAddRef records whether DangerousAddRef actually took a reference, so the finally
         // block releases only a reference that was taken.
-        var hEvent_gen = false;
+        var hEventAddRef = false;
         try
         {
             fixed (ulong* pKey_local = &pKey)
@@ -306,12 +306,12 @@ public static partial class PInvoke
                 {
                     // The added reference keeps the SafeHandle from being closed or released while
                     // its raw HANDLE value is being used by the native call.
-                    hEvent.DangerousAddRef(ref hEvent_gen);
+                    hEvent.DangerousAddRef(ref hEventAddRef);
                     __hEvent_local = (HANDLE)hEvent.DangerousGetHandle();
                 }
                 else
                 {
-                    // A null handle throws before any reference is taken, leaving hEvent_gen false
+                    // A null handle throws before any reference is taken, leaving hEventAddRef false
                     // so the finally block releases nothing.
                     throw new global::System.ArgumentNullException(nameof(hEvent));
                 }
@@ -323,7 +323,7 @@ public static partial class PInvoke
         {
             // This runs whether the import returns or throws, so each successful AddRef is
             // balanced by exactly one DangerousRelease.
-            if (hEvent_gen)
+            if (hEventAddRef)
             {
                 hEvent.DangerousRelease();
             }
@@ -337,13 +337,13 @@ public static partial class PInvoke
     [SupportedOSPlatform("windows8.0")]
     public static unsafe HRESULT MFPutWaitingWorkItem(global::System.Runtime.InteropServices.SafeHandle hEvent, int Priority, IMFAsyncResult pResult)
     {
-        var hEvent_gen = false;
+        var hEventAddRef = false;
         try
         {
             HANDLE __hEvent_local;
             if (hEvent is object)
             {
-                hEvent.DangerousAddRef(ref hEvent_gen);
+                hEvent.DangerousAddRef(ref hEventAddRef);
                 __hEvent_local = (HANDLE)hEvent.DangerousGetHandle();
             }
             else
@@ -356,7 +356,7 @@ public static partial class PInvoke
         }
         finally
         {
-            if (hEvent_gen)
+            if (hEventAddRef)
             {
                 hEvent.DangerousRelease();
             }

@@ -31,11 +31,11 @@ public unsafe partial struct ID3D11DeviceContext1_unmanaged : IComIID
         // Both the out pointer and the in Guid are pinned so the native callee gets fixed
         // addresses for the whole call.
         fixed (void** ppvObject2 = &ppvObject)
-        fixed (Guid* ppvObject3 = &riid)
+        fixed (Guid* riidLocal = &riid)
         {
             // The pin order does not matter, but the arguments go in native order: IID first, then
             // the slot that receives the interface.
-            return QueryInterface(ppvObject3, ppvObject2);
+            return QueryInterface(riidLocal, ppvObject2);
         }
     }
 
@@ -629,12 +629,12 @@ public unsafe partial struct ID3D11DeviceContext1_unmanaged : IComIID
         // The IID is read from the type's GUID, so T needs a GuidAttribute that names the
         // interface it stands for.
         Guid iid = typeof(T).GUID;
-        void* lib;
-        // lib is read only after a success, so it needs no initial value.
-        HRESULT __result = QueryInterface(&iid, &lib);
-        // On failure ppv is set to null instead of reading lib, so the caller never gets a
+        void* pv;
+        // pv is read only after a success, so it needs no initial value.
+        HRESULT __result = QueryInterface(&iid, &pv);
+        // On failure ppv is set to null instead of reading pv, so the caller never gets a
         // leftover pointer. The HRESULT is still returned for the caller to inspect.
-        ppv = __result.Succeeded ? (T*)lib : null;
+        ppv = __result.Succeeded ? (T*)pv : null;
         return __result;
     }
 }

@@ -23,32 +23,32 @@ public unsafe partial struct ID3D11DeviceContext2_unmanaged : IComIID
     [OverloadResolutionPriority(1)]
     public HRESULT QueryInterface(in Guid riid, out void* ppvObject)
     {
-        fixed (void** a = &ppvObject)
-        fixed (Guid* ridLocal = &riid)
-            return this.QueryInterface(ridLocal, a);
+        fixed (void** ppvObjectLocal = &ppvObject)
+        fixed (Guid* riidLocal = &riid)
+            return this.QueryInterface(riidLocal, ppvObjectLocal);
     }
 
     /// <inheritdoc cref="ID3D11DeviceChild_Interface.GetPrivateData(Guid*, uint*, void*)" />
     [OverloadResolutionPriority(1)]
     public void GetPrivateData(in Guid guid, ref uint pDataSize, [Optional] Span<byte> pData)
     {
-        fixed (byte* a = &pData.GetPinnableReference()) fixed (Guid* ridLocal = &guid)
-            this.GetPrivateData(ridLocal, ref pDataSize, a);
+        fixed (byte* pDataLocal = &pData.GetPinnableReference()) fixed (Guid* guidLocal = &guid)
+            this.GetPrivateData(guidLocal, ref pDataSize, pDataLocal);
     }
 
     /// <inheritdoc cref="ID3D11DeviceChild_Interface.SetPrivateData(Guid*, uint, void*)" />
     public void SetPrivateData(in Guid guid, [Optional] ReadOnlySpan<byte> pData)
     {
-        fixed (byte* a = &pData.GetPinnableReference()) fixed (Guid* ridLocal = &guid)
-            this.SetPrivateData(ridLocal, (uint)pData.Length, a);
+        fixed (byte* pDataLocal = &pData.GetPinnableReference()) fixed (Guid* guidLocal = &guid)
+            this.SetPrivateData(guidLocal, (uint)pData.Length, pDataLocal);
     }
 
     /// <inheritdoc cref="ID3D11DeviceChild_Interface.SetPrivateDataInterface(Guid*, IUnknown*)" />
     [OverloadResolutionPriority(1)]
     public void SetPrivateDataInterface(in Guid guid, [Optional] Windows.Win32.System.Com.IUnknown* pData)
     {
-        fixed (Guid* a = &guid)
-            this.SetPrivateDataInterface(a, pData);
+        fixed (Guid* guidLocal = &guid)
+            this.SetPrivateDataInterface(guidLocal, pData);
     }
 
     /// <inheritdoc cref="ID3D11DeviceContext_Interface.Map(ID3D11Resource*, uint, D3D11_MAP, uint, D3D11_MAPPED_SUBRESOURCE*)" />

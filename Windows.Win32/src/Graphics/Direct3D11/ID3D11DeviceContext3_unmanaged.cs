@@ -506,14 +506,14 @@ public unsafe partial struct ID3D11DeviceContext3_unmanaged : IComIID
     [OverloadResolutionPriority(1)]
     public void Flush1(D3D11_CONTEXT_TYPE ContextType, [Optional] SafeHandle hEvent)
     {
-        var x = false;
+        var hEventAddRef = false;
 
         try
         {
             HANDLE _hEvent;
             if (hEvent is not null)
             {
-                hEvent.DangerousAddRef(ref x);
+                hEvent.DangerousAddRef(ref hEventAddRef);
                 _hEvent = (HANDLE)hEvent.DangerousGetHandle();
             }
             else _hEvent = (HANDLE)new IntPtr(0L);
@@ -521,7 +521,7 @@ public unsafe partial struct ID3D11DeviceContext3_unmanaged : IComIID
         }
         finally
         {
-            if (x)
+            if (hEventAddRef)
                 hEvent.DangerousRelease();
         }
     }
