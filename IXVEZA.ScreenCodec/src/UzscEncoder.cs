@@ -223,18 +223,18 @@ public sealed partial class UzscEncoder
 
     private static void WriteRecord(Stream stream, int x, int y, int width, int height, byte mode, byte[] payload)
     {
-        Span<byte> h = stackalloc byte[RecordHeaderSize];
-        BinaryPrimitives.WriteInt32LittleEndian(h[..4], x);
-        BinaryPrimitives.WriteInt32LittleEndian(h.Slice(4, 4), y);
+        Span<byte> recordHeader = stackalloc byte[RecordHeaderSize];
+        BinaryPrimitives.WriteInt32LittleEndian(recordHeader[..4], x);
+        BinaryPrimitives.WriteInt32LittleEndian(recordHeader.Slice(4, 4), y);
         // Tiles are at most 64 pixels per side, so these checked casts cannot throw for tiles
         // built here.
-        BinaryPrimitives.WriteUInt16LittleEndian(h.Slice(8, 2), checked((ushort)width));
-        BinaryPrimitives.WriteUInt16LittleEndian(h.Slice(10, 2), checked((ushort)height));
-        h[12] = mode;
+        BinaryPrimitives.WriteUInt16LittleEndian(recordHeader.Slice(8, 2), checked((ushort)width));
+        BinaryPrimitives.WriteUInt16LittleEndian(recordHeader.Slice(10, 2), checked((ushort)height));
+        recordHeader[12] = mode;
         // Reserved byte, always 0.
-        h[13] = 0;
-        BinaryPrimitives.WriteInt32LittleEndian(h.Slice(14, 4), payload.Length);
-        stream.Write(h);
+        recordHeader[13] = 0;
+        BinaryPrimitives.WriteInt32LittleEndian(recordHeader.Slice(14, 4), payload.Length);
+        stream.Write(recordHeader);
         stream.Write(payload);
     }
 

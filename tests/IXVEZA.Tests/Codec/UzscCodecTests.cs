@@ -19,7 +19,7 @@ public sealed class UzscCodecTests
         {
             for (int x = 0; x < Width; x++)
             {
-                uint pixel = x < 64 ? 0xFF336699u : x < 128 ? ((x / 8) % 3 == 0 ? stripeColour : 0xFF000000u + (uint)(x / 8)) : (uint)random.Next() | 0xFF000000u;
+                uint pixel = x < UzscEncoder.TileSize ? 0xFF336699u : x < 2 * UzscEncoder.TileSize ? ((x / 8) % 3 == 0 ? stripeColour : 0xFF000000u + (uint)(x / 8)) : (uint)random.Next() | 0xFF000000u;
                 BinaryPrimitives.WriteUInt32LittleEndian(frame.AsSpan((y * Width + x) * 4), pixel);
             }
         }
