@@ -336,14 +336,14 @@ public partial class MainWindow : Window
             VerticalAlignment = VerticalAlignment.Center
         };
 
-        var image = icon ?? ShellIconService.GetIcon("folder", isDirectory: true, size: HtBottomLeft);
+        var image = icon ?? ShellIconService.GetIcon("folder", isDirectory: true, size: 16);
         if (image is not null)
         {
             panel.Children.Add(new System.Windows.Controls.Image
             {
                 Source = image,
-                Width = HtBottomLeft,
-                Height = HtBottomLeft,
+                Width = 16,
+                Height = 16,
                 Margin = new Thickness(0, 0, 8, 0),
                 VerticalAlignment = VerticalAlignment.Center,
                 SnapsToDevicePixels = true
@@ -353,8 +353,8 @@ public partial class MainWindow : Window
         {
             panel.Children.Add(new Border
             {
-                Width = HtBottomLeft,
-                Height = HtBottomLeft,
+                Width = 16,
+                Height = 16,
                 Margin = new Thickness(0, 0, 8, 0)
             });
         }
@@ -373,11 +373,11 @@ public partial class MainWindow : Window
     /// </summary>
     private static ImageSource? GetWindowsSendToIcon(string destination)
     {
-        var pathIcon = ShellIconService.GetWindowsPathIcon(destination, HtBottomLeft);
+        var pathIcon = ShellIconService.GetWindowsPathIcon(destination, 16);
         if (pathIcon is not null)
             return pathIcon;
 
-        return ShellIconService.GetIcon(destination, isDirectory: Directory.Exists(destination), size: HtBottomLeft);
+        return ShellIconService.GetIcon(destination, isDirectory: Directory.Exists(destination), size: 16);
     }
 
     /// <summary>

@@ -190,14 +190,14 @@ public partial class MainWindow
 
         // GetWindowRect returns physical pixels, so the corner radius is scaled from 96-DPI units.
         // For example, a radius of 16 at 144 DPI becomes 24 px, a diameter of 48. The radius never
-        // goes below HtTop.
+        // goes below 12.
         var physicalWidth = Math.Max(1, rect.Right - rect.Left);
         var physicalHeight = Math.Max(1, rect.Bottom - rect.Top);
         var dpi = GetDpiForWindow(handle);
         if (dpi == 0)
             dpi = 96;
 
-        var physicalDiameter = Math.Max(HtTop, (int)Math.Round(CompactOuterCornerRadius * dpi / 96.0)) * 2;
+        var physicalDiameter = Math.Max(12, (int)Math.Round(CompactOuterCornerRadius * dpi / 96.0)) * 2;
         // The +1 covers the last pixel column and row, which CreateRoundRectRgn leaves out of the
         // region.
         var region = CreateRoundRectRgn(0, 0, physicalWidth + 1, physicalHeight + 1, physicalDiameter, physicalDiameter);

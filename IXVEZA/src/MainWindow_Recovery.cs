@@ -31,25 +31,25 @@ public partial class MainWindow
     {
         var sessionAtEvent = _session;
         var previousSignature = _networkPathSignature;
-        var oldCts = new CancellationTokenSource();
+        var newCts = new CancellationTokenSource();
         // The new source is published before the previous one is cancelled, so only the newest
         // network event survives the debounce and earlier pending checks end in
         // OperationCanceledException.
-        var ownCts = Interlocked.Exchange(ref _networkPathChangeCts, oldCts);
-        try { ownCts?.Cancel(); } catch { }
-        try { ownCts?.Dispose(); } catch { }
+        var previousCts = Interlocked.Exchange(ref _networkPathChangeCts, newCts);
+        try { previousCts?.Cancel(); } catch { }
+        try { previousCts?.Dispose(); } catch { }
 
         _ = Task.Run(async () =>
         {
             try
             {
-                await Task.Delay(NetworkPathDebounceMilliseconds, oldCts.Token);
+                await Task.Delay(NetworkPathDebounceMilliseconds, newCts.Token);
                 var currentSignature = BuildActiveNetworkPathSignature();
                 await Dispatcher.InvokeAsync(() =>
                 {
                     // A newer event may have cancelled this one between the delay and the
                     // dispatch, so it is checked again on the UI thread.
-                    if (oldCts.IsCancellationRequested) return;
+                    if (newCts.IsCancellationRequested) return;
                     var oldSignature = _networkPathSignature;
                     _networkPathSignature = currentSignature;
                     // An empty stored signature falls back to the one captured when the event was
@@ -90,7 +90,7 @@ public partial class MainWindow
                 });
             }
             catch (OperationCanceledException) { }
-            finally { if (ReferenceEquals(_networkPathChangeCts, oldCts)) _networkPathChangeCts = null; oldCts.Dispose(); }
+            finally { if (ReferenceEquals(_networkPathChangeCts, newCts)) _networkPathChangeCts = null; newCts.Dispose(); }
         });
     }
     private void MainWindow_Closed(object? sender, EventArgs e)

@@ -630,7 +630,7 @@ public sealed class AdaptiveFrameTransport : IDisposable
             var now = Stopwatch.GetTimestamp();
             // A tile counts as moving when this share of its sampled pixels
             // differs from the last observed frame.
-            var minimumMotionSeconds = losslessDesktop ? 0.16 : 0.2;
+            var minimumMotionShare = losslessDesktop ? 0.16 : 0.2;
             // A moving tile keeps its motion state this long after its last
             // motion sample.
             var motionHoldSeconds = losslessDesktop ? 0.45 : 0.6;
@@ -651,7 +651,7 @@ public sealed class AdaptiveFrameTransport : IDisposable
                 if (sampled[tile] == 0) continue;
                 if (!_motionTileStates.TryGetValue(tile, out var state))
                     _motionTileStates[tile] = state = new MotionTileState();
-                var currentMotion = (double)motion[tile] / sampled[tile] >= minimumMotionSeconds;
+                var currentMotion = (double)motion[tile] / sampled[tile] >= minimumMotionShare;
                 if (currentMotion)
                 {
                     // Avoid treating one noisy frame (notification/video timer)
@@ -664,12 +664,12 @@ public sealed class AdaptiveFrameTransport : IDisposable
                     state.ConsecutiveMotionFrames = 0;
                 }
 
-                var patch = state.ConsecutiveMotionFrames >= 3;
-                tileMotion[tile] = patch;
+                var moving = state.ConsecutiveMotionFrames >= 3;
+                tileMotion[tile] = moving;
                 // Motion state is updated before this check, so unchanged tiles still build or
                 // lose motion history.
                 if (changed[tile] <= 0) continue;
-                var canTransferMotion = patch && motionInterval > 0;
+                var canTransferMotion = moving && motionInterval > 0;
                 // In Off mode a moving tile is never sent while it moves. Its reference is not
                 // updated, so it goes out as an ordinary patch once its motion state lapses.
                 if (canTransferMotion && double.IsPositiveInfinity(motionInterval)) continue;
@@ -705,7 +705,7 @@ public sealed class AdaptiveFrameTransport : IDisposable
                     column++;
                     continue;
                 }
-                var patchMode = tileMotion[tile];
+                var moving = tileMotion[tile];
                 // Combine adjacent admitted tiles in the same cadence state,
                 // turning many tiny JPEGs into fewer larger ones.
                 var runStart = column;
@@ -713,7 +713,7 @@ public sealed class AdaptiveFrameTransport : IDisposable
                 while (column < columns)
                 {
                     var nextTile = row * columns + column;
-                    if (!tileAdmitted[nextTile] || tileMotion[nextTile] != patchMode) break;
+                    if (!tileAdmitted[nextTile] || tileMotion[nextTile] != moving) break;
                     column++;
                 }
                 // Runs in the last column or row are clipped to the canvas.
@@ -725,13 +725,13 @@ public sealed class AdaptiveFrameTransport : IDisposable
                 using var patch = currentFrame.Clone(tileRect, PixelFormat.Format32bppArgb);
                 // Text detection runs only on still tiles, since moving tiles use the motion
                 // quality path.
-                var textDetail = !patchMode && IsTextDetailTile(patch);
-                var useLossless = ShouldUseLosslessDesktopLocked(jpegQuality) && !patchMode;
-                var tileQuality = patchMode ? GetMotionPatchQualityLocked(jpegQuality)
+                var textDetail = !moving && IsTextDetailTile(patch);
+                var useLossless = ShouldUseLosslessDesktopLocked(jpegQuality) && !moving;
+                var tileQuality = moving ? GetMotionPatchQualityLocked(jpegQuality)
                     : textDetail ? 95
                     : jpegQuality;
                 var payload = useLossless ? ScreenCaptureService.EncodeBitmapPng(patch)
-                    : patchMode ? EncodeMovingPatchLocked(patch, tileQuality)
+                    : moving ? EncodeMovingPatchLocked(patch, tileQuality)
                     : ScreenCaptureService.EncodeBitmapJpeg(patch, tileQuality);
                 // Small text patches are where high-quality JPEG halos appear.
                 // Preserve sharp document/chat text without exceeding 1.2x the
@@ -903,12 +903,12 @@ public sealed class AdaptiveFrameTransport : IDisposable
             using var patch = currentFrame.Clone(rect, PixelFormat.Format32bppArgb);
             // A 95% JPEG refines text edges; PNG replaces it when lossless
             // output is preferred and costs little more.
-            var firstFrame = ScreenCaptureService.EncodeBitmapJpeg(patch, 95);
-            var payload = firstFrame;
+            var jpeg = ScreenCaptureService.EncodeBitmapJpeg(patch, 95);
+            var payload = jpeg;
             if (ShouldUseLosslessDesktopLocked(configuredQuality))
             {
                 var lossless = ScreenCaptureService.EncodeBitmapPng(patch);
-                if (lossless.Length <= firstFrame.Length * 1.2)
+                if (lossless.Length <= jpeg.Length * 1.2)
                     payload = lossless;
             }
             // Oversized candidates are skipped, not ended on, so smaller later tiles can still fit

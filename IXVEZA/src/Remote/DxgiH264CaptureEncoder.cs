@@ -243,7 +243,7 @@ public sealed class DxgiH264CaptureEncoder : IDisposable
             if (_captureGeometryChanged) return [];
         }
 
-        var stage = Stopwatch.GetTimestamp();
+        var stageStart = Stopwatch.GetTimestamp();
         if (!_gdiCapture)
         {
             try
@@ -257,7 +257,7 @@ public sealed class DxgiH264CaptureEncoder : IDisposable
                 // e.g. 0.40, then 0.26, then 0.169.
                 if (!read)
                 {
-                    LastCaptureMs = Stopwatch.GetElapsedTime(stage).TotalMilliseconds;
+                    LastCaptureMs = Stopwatch.GetElapsedTime(stageStart).TotalMilliseconds;
                     LastMotionRatio *= .65;
                     return [];
                 }
@@ -269,7 +269,7 @@ public sealed class DxgiH264CaptureEncoder : IDisposable
                 SwitchToGdi(ex, "DXGI read");
                 if (TryRecoverCaptureAfterRead())
                 {
-                    LastCaptureMs = Stopwatch.GetElapsedTime(stage).TotalMilliseconds;
+                    LastCaptureMs = Stopwatch.GetElapsedTime(stageStart).TotalMilliseconds;
                     return [];
                 }
             }
@@ -326,8 +326,8 @@ public sealed class DxgiH264CaptureEncoder : IDisposable
             // CommitCapture guarantees length == width*height*4, so this gives width*4, e.g.
             // 8,294,400 / 1080 = 7680 for 1920x1080.
             sourceStride = Math.Max(sourceWidth * 4, bgra.Length / sourceHeight); topDown = _captureTopDown; }
-        LastCaptureMs = Stopwatch.GetElapsedTime(stage).TotalMilliseconds;
-        stage = Stopwatch.GetTimestamp();
+        LastCaptureMs = Stopwatch.GetElapsedTime(stageStart).TotalMilliseconds;
+        stageStart = Stopwatch.GetTimestamp();
         // The colour mode is applied in place before motion is estimated and pixels are converted,
         // so both see the adjusted pixels.
         ScreenCaptureService.ApplyColorModeToBgra(bgra, sourceWidth, sourceHeight, sourceStride, colorMode);
@@ -335,8 +335,8 @@ public sealed class DxgiH264CaptureEncoder : IDisposable
         var nv12 = PixelConverter.BgraToNv12Scaled(
             bgra, sourceWidth, sourceHeight, sourceStride, topDown,
             _targetWidth, _targetHeight);
-        LastConvertMs = Stopwatch.GetElapsedTime(stage).TotalMilliseconds;
-        stage = Stopwatch.GetTimestamp();
+        LastConvertMs = Stopwatch.GetElapsedTime(stageStart).TotalMilliseconds;
+        stageStart = Stopwatch.GetTimestamp();
         // Timestamps are TimeSpan ticks (100 ns) since the last encoder build, and they always
         // increase strictly. If two captures land on the same tick, say 500000, the second one
         // gets 500001. The first frame after a build gets at least 0 because _lastInputTimestamp
@@ -351,17 +351,17 @@ public sealed class DxgiH264CaptureEncoder : IDisposable
         // The guard is incremented before ProcessOutput runs, so at most 8 access units are
         // drained per call. InvokeProcessOutput may hand back a replacement array through the ref
         // parameter, so _encodedBuffer can change size inside this loop.
-        for (int guard = 0; guard++ < 8 && InvokeProcessOutput(_encoder, ref _encodedBuffer, out var n, out var ts);)
+        for (int guard = 0; guard++ < 8 && InvokeProcessOutput(_encoder, ref _encodedBuffer, out var encodedLength, out var outputTimestamp);)
         {
             // Lengths outside the buffer are skipped but still use up a guard iteration.
-            if (n <= 0 || n > _encodedBuffer.Length) continue;
+            if (encodedLength <= 0 || encodedLength > _encodedBuffer.Length) continue;
             // The payload is copied because the next ProcessOutput reuses _encodedBuffer.
-            var payload = _encodedBuffer.AsSpan(0, n).ToArray();
+            var payload = _encodedBuffer.AsSpan(0, encodedLength).ToArray();
             frames.Add(new H264FrameData
             {
                 Width = _targetWidth,
                 Height = _targetHeight,
-                Timestamp = ts == 0 ? timestamp : ts,
+                Timestamp = outputTimestamp == 0 ? timestamp : outputTimestamp,
                 IsKeyFrame = AnnexBInspector.ContainsIdr(payload),
                 StartsNewStream = _firstAccessUnit,
                 AnnexBPayload = payload
@@ -371,7 +371,7 @@ public sealed class DxgiH264CaptureEncoder : IDisposable
             // Only the first access unit after a build is marked StartsNewStream.
             _firstAccessUnit = false;
         }
-        LastEncodeMs = Stopwatch.GetElapsedTime(stage).TotalMilliseconds;
+        LastEncodeMs = Stopwatch.GetElapsedTime(stageStart).TotalMilliseconds;
         // Rejected input is logged only when nothing came out, sampled motion is above 4%, and at
         // least 2 seconds have passed since the last such log.
         if (!accepted && frames.Count == 0 && LastMotionRatio > .04 &&
@@ -482,7 +482,7 @@ public sealed class DxgiH264CaptureEncoder : IDisposable
             CaptureFallbackReason = string.IsNullOrEmpty(failures) ? "native DXGI selected" : failures + "; native DXGI recovered";
             ScreenCaptureService.WriteLog(CaptureFallbackReason);
         }
-        catch (Exception native) { TryDispose(candidate); SwitchToGdi(native, string.IsNullOrEmpty(failures) ? "DXGI native init" : failures + "; DXGI native init"); }
+        catch (Exception nativeFailure) { TryDispose(candidate); SwitchToGdi(nativeFailure, string.IsNullOrEmpty(failures) ? "DXGI native init" : failures + "; DXGI native init"); }
     }
 
     /// <summary>
@@ -823,8 +823,8 @@ public sealed class DxgiH264CaptureEncoder : IDisposable
             var props = encoder.GetType().GetProperty("CodecProperties", BindingFlags.Public | BindingFlags.Instance)?.GetValue(encoder);
             if (props is not null)
             {
-                var n = ReadStringProperty(props, "FriendlyName", "Name", "TransformName");
-                if (!string.IsNullOrWhiteSpace(n)) return n;
+                var codecName = ReadStringProperty(props, "FriendlyName", "Name", "TransformName");
+                if (!string.IsNullOrWhiteSpace(codecName)) return codecName;
             }
         }
         catch { }

@@ -392,8 +392,8 @@ internal static class PixelConverter
         RunPairs(height / 2, yPlane, parallel, pair =>
         {
             int topY = pair * 2;
-            int bottomRow = topY * width;
-            int topRow = bottomRow + width;
+            int topRow = topY * width;
+            int bottomRow = topRow + width;
             int uv = yPlane + pair * width;
             for (int x = 0; x < width; x += 2)
             {
@@ -403,10 +403,10 @@ internal static class PixelConverter
                 int rb = (409 * d) + 128;
                 int gb = (-100 * c) - (208 * d) + 128;
                 int bb = (516 * c) + 128;
-                WritePixel(bottomRow + x, rb, gb, bb);
-                WritePixel(bottomRow + x + 1, rb, gb, bb);
                 WritePixel(topRow + x, rb, gb, bb);
                 WritePixel(topRow + x + 1, rb, gb, bb);
+                WritePixel(bottomRow + x, rb, gb, bb);
+                WritePixel(bottomRow + x + 1, rb, gb, bb);
             }
         });
         return bgra;

@@ -276,8 +276,8 @@ public sealed partial class RemoteSession : IAsyncDisposable
     }
 
     /// <summary>
-    /// A frame's ack completes its waiter in FrameLoopAsync and measures delivery; the tuple's
-    /// Sequence slot holds the bytes sent. Any other echo is one of the periodic probes and
+    /// A frame's ack completes its waiter in FrameLoopAsync and measures delivery from the bytes
+    /// sent. Any other echo is one of the periodic probes and
     /// measures the round trip.
     /// </summary>
     private void HandleProbeAck(byte[] payload)
@@ -288,7 +288,7 @@ public sealed partial class RemoteSession : IAsyncDisposable
         if (_frameAcks.TryRemove(ack.SenderTimestamp, out var frame))
         {
             frame.Source.TrySetResult(true);
-            _adaptiveFrameTransport?.ObserveDelivery(frame.Sequence, elapsed, frame.RequiresDecode);
+            _adaptiveFrameTransport?.ObserveDelivery(frame.FrameBytes, elapsed, frame.RequiresDecode);
             _performanceDelivery = new TimedPerformanceValue(elapsed.TotalMilliseconds);
         }
         else

@@ -151,10 +151,10 @@ namespace IXVEZA.Remote;
 		    private void NoteDisconnectReason(string reason)
 		        => Interlocked.CompareExchange(ref _disconnectReason, reason, "");
 		    /// <summary>
-		    /// Each pending frame acknowledgement is keyed by a long. It holds the frame sequence,
+		    /// Each pending frame acknowledgement is keyed by a long. It holds the bytes sent,
 		    /// the waiter to complete, and whether the ack must come after decoding.
 		    /// </summary>
-		    private readonly ConcurrentDictionary<long, (int Sequence, TaskCompletionSource<bool> Source, bool RequiresDecode)> _frameAcks = new();
+		    private readonly ConcurrentDictionary<long, (int FrameBytes, TaskCompletionSource<bool> Source, bool RequiresDecode)> _frameAcks = new();
 		    internal PerformanceDiagnostics Performance { get; } = new();
 		    private long _lastAppliedFrameLogTicks;
 		    private volatile bool _remoteSupportsAppliedFrameAck;

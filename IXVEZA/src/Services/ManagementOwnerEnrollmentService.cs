@@ -25,9 +25,9 @@ public static class ManagementOwnerEnrollmentService
         var denied = new DeviceRegistrationResponseData { Approved = false, Message = "agent_not_enrolled" };
         // Non-digit and non-hex characters are stripped first, so "123 456 789" passes as nine
         // digits. The hex value is uppercased before it is passed on.
-        var pin = new string((localDeviceId ?? "").Where(char.IsDigit).ToArray());
-        var checksum = new string((requesterPin ?? "").Where(Uri.IsHexDigit).ToArray()).ToUpperInvariant();
-        if (pin.Length != 9 || checksum.Length != 64)
+        var localId = new string((localDeviceId ?? "").Where(char.IsDigit).ToArray());
+        var requesterSha256 = new string((requesterPin ?? "").Where(Uri.IsHexDigit).ToArray()).ToUpperInvariant();
+        if (localId.Length != 9 || requesterSha256.Length != 64)
         {
             denied.Message = "invalid_identity";
             return denied;
@@ -53,8 +53,8 @@ public static class ManagementOwnerEnrollmentService
                 WorkingDirectory = folder
             };
             startInfo.ArgumentList.Add("--approve-readonly");
-            startInfo.ArgumentList.Add(pin);
-            startInfo.ArgumentList.Add(checksum);
+            startInfo.ArgumentList.Add(localId);
+            startInfo.ArgumentList.Add(requesterSha256);
             var deviceId = new string((requesterDeviceId ?? "").Where(char.IsDigit).ToArray());
             // Device id and name are only added as a pair. The name loses control characters, is
             // capped at 80 chars and is sent as UTF-8 Base64 so it stays one argument.

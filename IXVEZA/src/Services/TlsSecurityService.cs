@@ -83,15 +83,15 @@ public static class TlsSecurityService
         }
 
         using var rsa = RSA.Create(3072);
-        var designation = new CertificateRequest(
+        var certificateRequest = new CertificateRequest(
             expectedSubject,
             rsa,
             HashAlgorithmName.SHA256,
             RSASignaturePadding.Pkcs1);
 
         // Marks this as an end-entity certificate, not a CA.
-        designation.CertificateExtensions.Add(new X509BasicConstraintsExtension(false, false, 0, true));
-        designation.CertificateExtensions.Add(
+        certificateRequest.CertificateExtensions.Add(new X509BasicConstraintsExtension(false, false, 0, true));
+        certificateRequest.CertificateExtensions.Add(
             new X509KeyUsageExtension(
                 X509KeyUsageFlags.DigitalSignature | X509KeyUsageFlags.KeyEncipherment,
                 critical: true));
@@ -103,17 +103,17 @@ public static class TlsSecurityService
             new("1.3.6.1.5.5.7.3.1"), // server authentication
             new("1.3.6.1.5.5.7.3.2")  // client authentication
         };
-        designation.CertificateExtensions.Add(
+        certificateRequest.CertificateExtensions.Add(
             new X509EnhancedKeyUsageExtension(enhancedKeyUsage, false));
 
-        designation.CertificateExtensions.Add(
-            new X509SubjectKeyIdentifierExtension(designation.PublicKey, false));
+        certificateRequest.CertificateExtensions.Add(
+            new X509SubjectKeyIdentifierExtension(certificateRequest.PublicKey, false));
 
         // Starting one day in the past lets a peer with a slightly slow clock accept it. It is
         // valid for ten years.
         var validFrom = DateTimeOffset.UtcNow.AddDays(-1);
         var validTo = DateTimeOffset.UtcNow.AddYears(10);
-        using var generated = designation.CreateSelfSigned(validFrom, validTo);
+        using var generated = certificateRequest.CreateSelfSigned(validFrom, validTo);
         SaveProtectedCertificate(generated);
         // Reloading the saved file checks that the stored copy still has a working private key
         // before it is returned.
