@@ -116,11 +116,7 @@ public partial class MainWindow : Window
                 .Replace("{currency}", SupportCurrencyCode, StringComparison.Ordinal);
             // Shell execute is needed to hand a URL to its default handler. Without it,
             // Process.Start treats the string as an executable path and fails.
-            var psi = new ProcessStartInfo(resolvedUrl)
-            {
-                UseShellExecute = true
-            };
-            Process.Start(psi);
+            Process.Start(new ProcessStartInfo(resolvedUrl) { UseShellExecute = true });
         }
         catch (Exception ex)
         {

@@ -107,13 +107,11 @@ public partial class MainWindow
             // private format first, inside an else-if, makes each drop transfer exactly once.
             if (e.Data.GetDataPresent(LocalFileDragFormat) && e.Data.GetData(LocalFileDragFormat) is string[] paths)
             {
-                var entries = BuildLocalEntries(paths);
-                await TransferLocalEntriesAsync(entries, target);
+                await TransferLocalEntriesAsync(BuildLocalEntries(paths), target);
             }
             else if (e.Data.GetDataPresent(DataFormats.FileDrop) && e.Data.GetData(DataFormats.FileDrop) is string[] dropped)
             {
-                var entries = BuildLocalEntries(dropped);
-                await TransferLocalEntriesAsync(entries, target);
+                await TransferLocalEntriesAsync(BuildLocalEntries(dropped), target);
             }
         }
         finally
@@ -197,8 +195,7 @@ public partial class MainWindow
 
     private string GetDropTargetDirectory(ListView list, DragEventArgs e, string currentDirectory)
     {
-        var folder = GetFolderUnderPointer(list, e);
-        return folder?.FullPath ?? currentDirectory;
+        return GetFolderUnderPointer(list, e)?.FullPath ?? currentDirectory;
     }
 
     /// <summary>

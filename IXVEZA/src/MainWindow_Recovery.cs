@@ -394,15 +394,9 @@ private static async Task SetClipboardWithRetryAsync(Action setClipboard)
                 _recoveryDirectPort = peer.TcpPort;
                 try
                 {
-                    var direct = _host;
-                    var directIp = peer.IpAddress;
-                    var directPort = peer.TcpPort;
-                    var directId = peer.DeviceId;
-                    var directMode = mode;
-                    var directPassword = password;
                     // Explicit-address connections never consult signaling.
                     var allowSignaling = !_useDirectIpConnection;
-                    result = await direct.ConnectAsync(directIp, directPort, directId, directMode, directPassword, cancellationToken: CancellationToken.None, classifyDirectFailure: allowSignaling, recoveryToken: "", tcpTimeoutMilliseconds: 5000);
+                    result = await _host.ConnectAsync(peer.IpAddress, peer.TcpPort, peer.DeviceId, mode, password, cancellationToken: CancellationToken.None, classifyDirectFailure: allowSignaling, recoveryToken: "", tcpTimeoutMilliseconds: 5000);
                 }
                 catch (Exception ex)
                 {

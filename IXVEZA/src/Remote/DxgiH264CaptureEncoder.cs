@@ -654,8 +654,7 @@ public sealed class DxgiH264CaptureEncoder : IDisposable
             // Invoke, which the caller handles as a configured-path failure.
             exactOverload ??= mediaCodecsType.GetMethods(BindingFlags.Public | BindingFlags.Static)
                 .FirstOrDefault(m => m.Name == "CreateVideoEncoder" && m.GetParameters().Length == 2);
-            var method = exactOverload;
-            if (method is not null && method.Invoke(null, [h264, options]) is { } encoder) return encoder;
+            if (exactOverload is not null && exactOverload.Invoke(null, [h264, options]) is { } encoder) return encoder;
         }
         // The process-wide flag is set only when the factory or overload is missing or returns
         // null. An exception from Invoke propagates before this line.
@@ -788,8 +787,7 @@ public sealed class DxgiH264CaptureEncoder : IDisposable
             throw new MissingMethodException(target.GetType().FullName, "ProcessInput");
         var p = method.GetParameters();
         var args = new object?[] { buffer, ConvertNumber(timestamp, StripByRef(p[1].ParameterType)) };
-        var result = method.Invoke(target, args);
-        return result is true;
+        return method.Invoke(target, args) is true;
     }
     internal static bool InvokeProcessOutput(object target, ref byte[] buffer, out int length, out long timestamp)
     {

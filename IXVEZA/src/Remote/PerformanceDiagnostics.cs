@@ -62,7 +62,7 @@ public sealed class PerformanceDiagnostics
             _imageWrite = Sample(sample.ImageWriteMs); _ackWait = Sample(sample.AckWaitMs); _h264Negotiated = sample.H264Negotiated;
             _h264LastError = Limit(sample.H264LastError, 240); _h264Path = Limit(sample.H264Path, 80);
             // Unknown states become null, so only the listed states are ever shown.
-            var st = sample.H264State; _h264State = st is "ready" or "runtime-unavailable" or "encoder-failed" or "peer-unavailable" or "selection-unavailable" ? sample.H264State : null;
+            _h264State = sample.H264State is "ready" or "runtime-unavailable" or "encoder-failed" or "peer-unavailable" or "selection-unavailable" ? sample.H264State : null;
         }
     }
 
