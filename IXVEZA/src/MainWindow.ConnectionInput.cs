@@ -114,8 +114,8 @@ public partial class MainWindow : Window
         {
             if (showMessage)
                 ShowInfoDialog(_currentLanguage == "tr"
-                    ? "Link-local IPv6 adresi için bağlanan bilgisayarın ağ arayüzü numarasını % ile ekleyin. Örnek: fe80::1234%12. Birden fazla arayüz varsa doğru Ethernet/Wi-Fi numarasını netsh interface ipv6 show interfaces komutuyla öğrenin."
-                    : "For a link-local IPv6 address, append the interface index of the connecting computer, e.g. fe80::1234%12. Use netsh interface ipv6 show interfaces to find the correct Ethernet/Wi-Fi index.", "IXVEZA", "!");
+                    ? DirectIpAddress.ScopeHelpTr
+                    : DirectIpAddress.ScopeHelpEn, "IXVEZA", "!");
             return null;
         }
 

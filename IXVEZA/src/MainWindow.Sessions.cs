@@ -206,7 +206,7 @@ private async Task StartLanDiscoveryAsync()
             // approval prompt.
             _reconnectExpectedToken = "";
             _reconnectExpectedSourceId = sourceId;
-            _reconnectExpectedUntilUtc = DateTime.UtcNow.AddSeconds(45);
+            _reconnectExpectedUntilUtc = DateTime.UtcNow.AddSeconds(SessionRecoveryWindowSeconds);
 
             // Only the newest recovery keeps a live token source. The previous one is cancelled so
             // its pending expiry does not run against the renewed window.

@@ -626,7 +626,7 @@ public partial class MainWindow
             _reconnectExpectedToken = staleSession.RecoveryToken;
             // The reconnect window is 45 seconds from now. A recovery from this source is expected
             // only until then.
-            _reconnectExpectedUntilUtc = DateTime.UtcNow.AddSeconds(45);
+            _reconnectExpectedUntilUtc = DateTime.UtcNow.AddSeconds(SessionRecoveryWindowSeconds);
             _activeSessionIndicatorWindow?.SetReconnecting(true);
             var chat = _sessionChatWindow;
             _sessionChatWindow = null;

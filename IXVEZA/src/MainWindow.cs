@@ -63,7 +63,7 @@ public partial class MainWindow : Window
                 return;
             }
             var peer = new PeerDevice { DeviceId = targetId, DeviceName = targetName, IsOnline = true };
-            DateTime deadline = DateTime.UtcNow.AddSeconds(45);
+            DateTime deadline = DateTime.UtcNow.AddSeconds(SessionRecoveryWindowSeconds);
             int attempt = 0;
             while (DateTime.UtcNow < deadline && !cts.IsCancellationRequested)
             {
@@ -173,7 +173,7 @@ public partial class MainWindow : Window
                 if (remaining <= TimeSpan.Zero) break;
                 // Attempts are spaced 2 s apart, or less when the deadline is nearer. A
                 // cancellation here leaves through the outer catch.
-                await Task.Delay(TimeSpan.FromSeconds(Math.Min(2, remaining.TotalSeconds)), cts.Token);
+                await Task.Delay(TimeSpan.FromSeconds(Math.Min(SessionRecoveryRetrySeconds, remaining.TotalSeconds)), cts.Token);
             }
             // When recovery was cancelled, whoever cancelled it owns the UI, so no failure is
             // shown.
@@ -232,7 +232,7 @@ public partial class MainWindow : Window
         // reconnect.
         _reconnectExpectedSourceId = sourceId;
         _reconnectExpectedToken = endedSession.RecoveryToken;
-        _reconnectExpectedUntilUtc = DateTime.UtcNow.AddSeconds(45);
+        _reconnectExpectedUntilUtc = DateTime.UtcNow.AddSeconds(SessionRecoveryWindowSeconds);
         _activeSessionIndicatorWindow?.SetReconnecting(true);
         SessionChatWindow chat = _sessionChatWindow;
         _sessionChatWindow = null;
@@ -250,7 +250,7 @@ public partial class MainWindow : Window
     {
         try
         {
-            await Task.Delay(TimeSpan.FromSeconds(45), cts.Token);
+            await Task.Delay(TimeSpan.FromSeconds(SessionRecoveryWindowSeconds), cts.Token);
             await Dispatcher.InvokeAsync(() =>
             {
                 // The UI ends only if no new session arrived and the expectation still belongs to

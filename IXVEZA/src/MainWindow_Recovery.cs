@@ -80,7 +80,7 @@ public partial class MainWindow
                     }
                     // Relay sessions are aborted at most once every 3 seconds, so a burst of
                     // adapter events does not restart recovery repeatedly.
-                    if ((DateTime.UtcNow - _lastNetworkPathRecoveryUtc).TotalSeconds < 3) return;
+                    if ((DateTime.UtcNow - _lastNetworkPathRecoveryUtc).TotalSeconds < NetworkPathRecoveryCooldownSeconds) return;
                     _lastNetworkPathRecoveryUtc = DateTime.UtcNow;
                     try { _signaling?.ResetNetworkTransport(); } catch { }
                     SetRecoveringRouteState();
@@ -137,7 +137,7 @@ public partial class MainWindow
         {
             // A 7-DIP band along each edge resizes the window; corners are tested first so they
             // win over plain edges.
-            bool left = point.X <= 7, right = point.X >= ActualWidth - 7, top = point.Y <= 7, bottom = point.Y >= ActualHeight - 7;
+            bool left = point.X <= NativeResizeBorder, right = point.X >= ActualWidth - NativeResizeBorder, top = point.Y <= NativeResizeBorder, bottom = point.Y >= ActualHeight - NativeResizeBorder;
             int hit =
                 top && left ? HtTopLeft :
                 top && right ? HtTopRight :

@@ -2092,9 +2092,9 @@ namespace IXVEZA
             // turn audio on.
             switch (_session.SystemAudioState)
             {
-                case 1: SystemAudioButton.Content = tr ? "Ses Kapat" : "Mute"; break;
-                case 3: SystemAudioButton.Content = tr ? "Ses Bekleniyor" : "Audio pending"; break;
-                case 2: SystemAudioButton.Content = tr ? "Ses Yok" : "Audio unavailable"; break;
+                case IXVEZA.Remote.SystemAudioTransport.On: SystemAudioButton.Content = tr ? "Ses Kapat" : "Mute"; break;
+                case IXVEZA.Remote.SystemAudioTransport.Pending: SystemAudioButton.Content = tr ? "Ses Bekleniyor" : "Audio pending"; break;
+                case IXVEZA.Remote.SystemAudioTransport.Unavailable: SystemAudioButton.Content = tr ? "Ses Yok" : "Audio unavailable"; break;
                 default: SystemAudioButton.Content = tr ? "Ses Aç" : "Audio on"; break;
             }
             SystemAudioButton.ToolTip = tr
@@ -2107,7 +2107,7 @@ namespace IXVEZA
             int state = _session.SystemAudioState;
             // A click while audio is on (1) or pending (3) turns it off; in any other state it
             // asks for audio.
-            _systemAudioWanted = state != 1 && state != 3;
+            _systemAudioWanted = state != IXVEZA.Remote.SystemAudioTransport.On && state != IXVEZA.Remote.SystemAudioTransport.Pending;
             try
             {
                 await _session.SetSystemAudioAsync(_systemAudioWanted);

@@ -414,7 +414,7 @@ public sealed class ConnectionHost : IAsyncDisposable
         // listening on port 50551. Otherwise the result is null.
         if (_cts.IsCancellationRequested || !_listener.Server.IsBound
             || _listener.Server.AddressFamily != AddressFamily.InterNetworkV6
-            || _listenPort != 50551)
+            || _listenPort != Ipv6P2pDirectory.Port)
         {
             return null;
         }
@@ -439,7 +439,7 @@ public sealed class ConnectionHost : IAsyncDisposable
             if (!DirectIpAddress.TryResolveScope(directAddress, out destinationAddress))
             {
                 throw new ArgumentException(
-                    "For a link-local IPv6 address, append the interface index of the connecting computer, e.g. fe80::1234%12. Use netsh interface ipv6 show interfaces to find the correct Ethernet/Wi-Fi index.",
+                    DirectIpAddress.ScopeHelpEn,
                     nameof(ip));
             }
             // An IPv4-mapped address is unwrapped so the TcpClient is created with the IPv4

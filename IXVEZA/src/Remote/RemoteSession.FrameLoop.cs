@@ -76,7 +76,7 @@ fps = Math.Max(fps, 30);
 }
 bool remoteSupportsAdaptive = _remoteSupportsAdaptiveHybrid;
 // H.264 is retried 10 seconds after a local failure, but not when the remote side disabled it.
-if (_dxgiH264Failed && !_dxgiH264RemoteDisabled && _dxgiH264FailureTicks > 0 && Stopwatch.GetElapsedTime(_dxgiH264FailureTicks).TotalSeconds >= 10)
+if (_dxgiH264Failed && !_dxgiH264RemoteDisabled && _dxgiH264FailureTicks > 0 && Stopwatch.GetElapsedTime(_dxgiH264FailureTicks).TotalSeconds >= DxgiH264RetrySeconds)
 {
 _dxgiH264Failed = false;
 _dxgiH264FailureTicks = 0;

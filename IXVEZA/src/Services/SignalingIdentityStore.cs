@@ -57,7 +57,7 @@ public static class SignalingIdentityStore
                 // so the two must stay identical.
                 deviceKey = WindowsDataProtection.UnprotectString(
                     stored.DeviceKeyProtected,
-                    "signaling-device-key|" + deviceId);
+                    DpapiPurpose + "|" + deviceId);
             }
             else if (!string.IsNullOrWhiteSpace(stored.DeviceKey))
             {
@@ -111,7 +111,7 @@ public static class SignalingIdentityStore
             DeviceName = identity.DeviceName ?? "",
             DeviceKeyProtected = WindowsDataProtection.ProtectString(
                 identity.DeviceKey,
-                "signaling-device-key|" + deviceId),
+                DpapiPurpose + "|" + deviceId),
             DeviceKey = ""
         };
         // Writing a temp file and then moving it over the target keeps readers from seeing a
