@@ -429,11 +429,8 @@ private static async Task SetClipboardWithRetryAsync(Action setClipboard)
                 }
             }
 
-            // A direct exception in ID mode falls through to the IPv6 and relay attempts below.
-            if (directFailure != null && !idMode)
-            {
-                throw directFailure;
-            }
+            // A direct exception in ID mode falls through to the IPv6 and relay attempts below;
+            // explicit-address failures were already thrown above.
             // Any result other than "direct_unreachable" is final.
             if (result != null && result.Status != "direct_unreachable")
             {
