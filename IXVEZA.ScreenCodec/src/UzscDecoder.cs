@@ -49,28 +49,24 @@ public sealed class UzscDecoder
         // width × height is at most 67,108,864 here, so the checked byte count (at most
         // 268,435,456) cannot overflow.
         UzscEncoder.ValidateImage(checked(width * height * 4), width, height);
-        // A keyframe decodes onto a zeroed frame, so no earlier pixels survive it.
-        byte[] frame;
         if (keyFrame)
         {
             if (reference != uint.MaxValue)
             {
                 throw new InvalidDataException("Invalid UZSC keyframe reference.");
             }
-            frame = new byte[checked(width * height * 4)];
         }
         else if (_frame is null || width != _width || height != _height || reference != _sequence)
         {
             throw new InvalidDataException("UZSC delta is missing its reference frame.");
         }
-        else
-        {
-            frame = _frame.ToArray();
-        }
         int tilesX = (width + UzscEncoder.TileSize - 1) / UzscEncoder.TileSize;
         int tilesY = (height + UzscEncoder.TileSize - 1) / UzscEncoder.TileSize;
         // One flag per tile catches duplicate records and, for keyframes, uncovered tiles.
         var coverage = new bool[checked(tilesX * tilesY)];
+        // Tiles are decoded first and applied only once the whole packet is accepted, so a
+        // rejected packet leaves the reference frame as it was.
+        var tiles = new List<(byte[] Tile, int X, int Y, int W, int H)>();
         int offset = HeaderSize;
         for (int i = 0; i < recordCount; i++)
         {
@@ -105,8 +101,7 @@ public sealed class UzscDecoder
                 throw new InvalidDataException("Duplicate UZSC tile record.");
             }
             coverage[coverageIndex] = true;
-            byte[] tile = DecodeTile(mode, packet.Slice(offset, length), w, h);
-            CopyIntoFrame(tile, frame, width, x, y, w, h);
+            tiles.Add((DecodeTile(mode, packet.Slice(offset, length), w, h), x, y, w, h));
             offset += length;
         }
         if (offset != packet.Length)
@@ -118,11 +113,19 @@ public sealed class UzscDecoder
         {
             throw new InvalidDataException("UZSC keyframe does not contain every tile.");
         }
+        // A keyframe replaces the reference with a zeroed frame, so no earlier pixels survive it.
+        if (keyFrame)
+        {
+            _frame = new byte[checked(width * height * 4)];
+            _width = width;
+            _height = height;
+        }
+        foreach (var (tile, x, y, w, h) in tiles)
+        {
+            CopyIntoFrame(tile, _frame!, width, x, y, w, h);
+        }
         // The sequence advances only once the whole packet is accepted; a rejected packet keeps
         // the previous sequence as the reference.
-        _frame = frame;
-        _width = width;
-        _height = height;
         _sequence = sequence;
         // Returns a copy so callers cannot alter the reference frame.
         return new DecodedFrame(width, height, sequence, _frame.ToArray());
