@@ -1579,6 +1579,9 @@ namespace IXVEZA
             // While Alt is held, WPF reports Key.System and puts the real key in SystemKey; using
             // it makes Alt combinations reach the remote side.
             int vk = KeyInterop.VirtualKeyFromKey(e.Key == Key.System ? e.SystemKey : e.Key);
+            // Marking the key handled keeps WPF from acting on it locally, for example moving
+            // focus with Tab. It is set before the send, since routing ends at the first await.
+            e.Handled = true;
 
             try
             {
@@ -1587,15 +1590,12 @@ namespace IXVEZA
             catch
             {
             }
-
-            // Marking the key handled keeps WPF from acting on it locally, for example moving
-            // focus with Tab.
-            e.Handled = true;
         }
 
         private async void RemoteImage_KeyUp(object sender, KeyEventArgs e)
         {
             int vk = KeyInterop.VirtualKeyFromKey(e.Key == Key.System ? e.SystemKey : e.Key);
+            e.Handled = true;
 
             try
             {
@@ -1604,8 +1604,6 @@ namespace IXVEZA
             catch
             {
             }
-
-            e.Handled = true;
         }
 
         private async void DisplayProfileComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
