@@ -24,7 +24,7 @@ public partial class App : Application
         {
             // The dialog needs the saved language, since startup stops before the main window.
             LocalizationService.SetCurrentLanguage(SettingsService.Load().Language);
-            ModernDialogWindow.ShowInfo(null, "IXVEZA", LocalizationService.T("AlreadyRunning"), LocalizationService.T("Ok"));
+            ModernDialogWindow.ShowInfo(null, "IXVEZA", LocalizationService.Translate("AlreadyRunning"), LocalizationService.Translate("Ok"));
             // Without this, WPF would still load StartupUri and show a main window after OnStartup.
             StartupUri = null;
             Shutdown();

@@ -20,5 +20,5 @@ public sealed class PeerDevice
     /// </summary>
     public string StatusText { get; private set; } = "";
 
-    public void RefreshLocalization() => StatusText = LocalizationService.T(IsOnline ? "Online" : "Offline");
+    public void RefreshLocalization() => StatusText = LocalizationService.Translate(IsOnline ? "Online" : "Offline");
 }

@@ -235,7 +235,7 @@ public sealed class FileEntryData : INotifyPropertyChanged
 
     [JsonIgnore]
     public string DisplayType => IsDirectory
-        ? LocalizationService.T("Folder")
+        ? LocalizationService.Translate("Folder")
         : Path.GetExtension(Name).TrimStart('.').ToUpperInvariant();
 
     [JsonIgnore]

@@ -84,7 +84,7 @@ public static class LocalizationService
         return args.Length == 0 ? value : string.Format(CultureInfo.CurrentCulture, value, args);
     }
 
-    public static string T(string key, params object[] args) => T(_currentLanguage, key, args);
+    public static string Translate(string key, params object[] args) => T(_currentLanguage, key, args);
 
     /// <summary>
     /// This walks the logical tree only, so elements created by templates are not reached.

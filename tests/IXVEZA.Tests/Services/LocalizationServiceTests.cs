@@ -34,7 +34,7 @@ public sealed class LocalizationServiceTests
     }
 
     /// <summary>
-    /// Keys written as literals in the app's L("…") and T(…, "…") calls must all be in the catalog.
+    /// Keys written as literals in the app's L("…"), T(…, "…") and Translate("…") calls must all be in the catalog.
     /// </summary>
     [Fact]
     public void EveryKeyTheCodeAsksForIsInTheCatalog()
@@ -46,7 +46,7 @@ public sealed class LocalizationServiceTests
         var english = CatalogStrings()["en"];
 
         var used = Directory.EnumerateFiles(Path.Combine(root.FullName, "IXVEZA", "src"), "*.cs", SearchOption.AllDirectories)
-            .SelectMany(file => Regex.Matches(File.ReadAllText(file), @"\b(?:L|T)\((?:[\w.]+, *)?""(\w+)""").Select(m => m.Groups[1].Value))
+            .SelectMany(file => Regex.Matches(File.ReadAllText(file), @"\b(?:L|T|Translate)\((?:[\w.]+, *)?""(\w+)""").Select(m => m.Groups[1].Value))
             .Distinct();
 
         Assert.Equal(Array.Empty<string>(), used.Where(key => !english.ContainsKey(key)).ToArray());
@@ -62,5 +62,6 @@ public sealed class LocalizationServiceTests
         Assert.StartsWith("IXVEZA - ", LocalizationService.T("en", "ConnectionRequestTitle"));
         Assert.Equal("OK", LocalizationService.T("de", "Ok"));
         Assert.Equal("NoSuchKey", LocalizationService.T("tr", "NoSuchKey"));
+        Assert.Equal("File received: C:\\a.txt", LocalizationService.Translate("FileReceived", "C:\\a.txt"));
     }
 }
